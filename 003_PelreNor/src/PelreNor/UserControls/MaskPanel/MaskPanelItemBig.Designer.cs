@@ -1,0 +1,30 @@
+namespace PelreNor.UserControls.MaskPanel
+{
+    partial class MaskPanelItemBig
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // MaskPanelItem
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.DoubleBuffered = true;
+            this.Name = "MaskPanelItem";
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.MaskPanelItem_Paint);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,255 @@
+#region
+
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PelreNor.Properties;
+using LibrarySYRETIA.Classes;
+using libObjects;
+
+#endregion
+
+namespace PelreNor.UserControls.TableRulesModem
+{
+    public partial class ItemRule : UserControl
+    {
+        public delegate void isValidD(bool valid);
+
+        public delegate void DeleteItemD(Control item);
+
+        private Link link;
+        private bool[] maskInterfice = new bool[4];
+
+        public ItemRule()
+        {
+            InitializeComponent();
+        }
+
+        private void DefaultValues()
+        {
+            link.Interfice = Link.LinkType.Ethernet;
+            link.Pcn.Address = "";
+            link.Pcn.Port = 1235;
+            link.IntervalTime = 5;
+        }
+
+
+        /// <summary>
+        /// Order matters: the panel choice comes first, and fillText reads the interface combo, so
+        /// fillInterfice must fill it before fillText and fillInterval run. A null link means an
+        /// empty row that only shows the add button.
+        /// </summary>
+        public void DrawForm(Link _link, bool[] _maskInterfice)
+        {
+            maskInterfice = _maskInterfice;
+            link = _link;
+            SetPanelSettOrEmpty();
+            fillInterfice();
+            fillText();
+            fillInterval();
+            isValidControl();
+        }
+
+        public void ChangeMaskInterfice(bool[] _maskInterfice)
+        {
+            maskInterfice = _maskInterfice;
+            fillInterfice();
+        }
+
+        /// <summary>
+        /// Items are listed in enum order, so the combo index equals the enum position.
+        /// GetInterficeToCBSelect and the SelectedIndex match below rely on that.
+        /// </summary>
+        private void fillInterfice()
+        {
+            var allNames = Enum.GetNames(typeof(Link.LinkType));
+            if (maskInterfice[0]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim1.ToString() && x != Link.LinkType.GPRSSim1.ToString() && x != Link.LinkType.SMSSim1.ToString()).ToArray();
+            if (maskInterfice[1]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim2.ToString() && x != Link.LinkType.GPRSSim2.ToString() && x != Link.LinkType.SMSSim2.ToString()).ToArray();
+            if (maskInterfice[2]) allNames = allNames.Where(x => x != Link.LinkType.Ethernet.ToString()).ToArray();
+            if (maskInterfice[3]) allNames = allNames.Where(x => x != Link.LinkType.WiFi.ToString()).ToArray();
+
+            var values = Enum.GetValues(typeof(Link.LinkType));
+            var allInterfice = values.OfType<Link.LinkType>().ToList();
+            for (var i = 0; i < allInterfice.Count; i++)
+            {
+                cbInterfice.Items.Add(new ExtensionClassis.NV(allInterfice[i].GetDescription(), (int)allInterfice[i]));
+                // Setting SelectedIndex raises cbInterfice_SelectedIndexChanged, which writes the
+                // same value back into link and refreshes the text panels.
+                if ((link != null) && (allInterfice[i] == link.Interfice)) cbInterfice.SelectedIndex = i;
+            }
+
+            // For an empty row this still selects a value, so the combo never sits at -1. The
+            // change handler returns early because link is null.
+            if (link == null)
+                cbInterfice.SelectedIndex = 0;
+        }
+
+        private void fillText()
+        {
+            if (link == null) return;
+            // Works only when the combo has a selection. With SelectedIndex -1 the Items indexer
+            // throws.
+            switch (GetInterficeToCBSelect())
+            {
+                case Link.LinkType.CSDSim1:
+                case Link.LinkType.SMSSim1:
+                case Link.LinkType.CSDSim2:
+                case Link.LinkType.SMSSim2:
+                    // Both panels share one location. BringToFront decides which one is on top,
+                    // and the other's Visible flag is not cleared here.
+                    panelText.Visible = true;
+                    panelText.BringToFront();
+                    tbipAddress.Text = link.Pcn.Address;
+                    tbPort.Text = link.Pcn.Port.ToString();
+                    break;
+                case Link.LinkType.WiFi:
+                case Link.LinkType.GPRSSim1:
+                case Link.LinkType.Ethernet:
+                case Link.LinkType.GPRSSim2:
+                    panelIp.Visible = true;
+                    panelIp.BringToFront();
+                    tbAddress.Text = link.Pcn.Address;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Offers 5 to 254 seconds, 250 entries, with the entry's value equal to the seconds. An
+        /// IntervalTime outside that range leaves nothing selected, and isValidControl then reports
+        /// invalid.
+        /// </summary>
+        private void fillInterval()
+        {
+            for (var i = 5; i < 255; i++)
+            {
+                cbInterval.Items.Add(new ExtensionClassis.NV(i + " сек.", i));
+                // The item was just appended, so its index is Count - 1. For i = 5 that is index
+                // 0.
+                if ((link != null) && (i == link.IntervalTime)) cbInterval.SelectedIndex = cbInterval.Items.Count - 1;
+            }
+
+            if (link == null)
+                cbInterval.SelectedIndex = 0;
+        }
+
+        private Link.LinkType GetInterficeToCBSelect()
+        {
+            return (Link.LinkType)((ExtensionClassis.NV)cbInterfice.Items[cbInterfice.SelectedIndex]).Value;
+        }
+
+        private void SetPanelSettOrEmpty()
+        {
+            if (link == null)
+            {
+                panelEmpty.Visible = true;
+                panelSett.Visible = false;
+                panelEmpty.BringToFront();
+            }
+            else
+            {
+                panelEmpty.Visible = false;
+                panelSett.Visible = true;
+                panelSett.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// Turns an empty row into an editing row holding a new Link with default values. The
+        /// combos keep whatever they already show.
+        /// </summary>
+        public void LiveLike()
+        {
+            link = new Link();
+            DefaultValues();
+            SetPanelSettOrEmpty();
+        }
+
+        /// <summary>
+        /// Raises isValid with the result every time it runs, not only when the result changes.
+        /// Nothing is raised when no handler is attached.
+        /// </summary>
+        private void isValidControl()
+        {
+            var valid = true;
+
+            if (cbInterfice.SelectedIndex == -1) valid = false;
+
+            if ((panelIp.Visible) && (tbipAddress.Text.Trim() == "")) valid = false;
+
+            if ((panelIp.Visible) && (tbPort.Text.Trim() == "")) valid = false;
+
+            if ((panelText.Visible) && (tbAddress.Text.Trim() == "")) valid = false;
+
+            if (cbInterval.SelectedIndex == -1) valid = false;
+            if (isValid != null) isValid(valid);
+        }
+
+        public void SetEnableAdd(bool flag)
+        {
+            btAdd.Enabled = flag;
+        }
+
+
+        #region Обработка событий
+
+        public event isValidD isValid;
+
+        public event DeleteItemD DeleteItem;
+        /// <summary>
+        /// Starts with an empty handler, so the event is never null unless every handler is
+        /// removed.
+        /// </summary>
+        public event EventHandler ApplyLink = (b, e) => { };
+
+        private void cbInterfice_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Guards against the selection changes that happen while an empty row is being filled.
+            if (link == null) return;
+            var nv = (ExtensionClassis.NV)cbInterfice.Items[cbInterfice.SelectedIndex];
+            link.Interfice = (Link.LinkType)(nv.Value);
+            fillText();
+            isValidControl();
+        }
+
+        private void tbipAddress_TextChanged(object sender, EventArgs e)
+        {
+            if (link == null) return;
+            link.Pcn.Address = tbipAddress.Text;
+            isValidControl();
+        }
+
+        private void tbPort_TextChanged(object sender, EventArgs e)
+        {
+            if (link == null) return;
+            link.Pcn.Address = tbAddress.Text;
+            isValidControl();
+        }
+
+        private void cbInterval_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (link == null) return;
+            var nv = (ExtensionClassis.NV)cbInterval.Items[cbInterval.SelectedIndex];
+            link.IntervalTime = nv.Value;
+            isValidControl();
+        }
+
+        /// <summary>
+        /// Creates the Link inside the row before the container is told. The container's handler
+        /// then turns rows into editing rows and appends a new empty row below.
+        /// </summary>
+        private void btAdd_Click(object sender, EventArgs e)
+        {
+            link = new Link();
+            DefaultValues();
+            SetPanelSettOrEmpty();
+            if (ApplyLink != null) ApplyLink(this, new EventArgs());
+        }
+
+        private void btDel_Click(object sender, EventArgs e)
+        {
+            if (DeleteItem != null) DeleteItem(this);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace maskPanelDevice
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class NoConditions
+    {
+
+    }
+}
