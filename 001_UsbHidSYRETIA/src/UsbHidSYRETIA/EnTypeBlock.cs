@@ -37,6 +37,20 @@ namespace UsbHidSYRETIA
         /// <summary>
         /// The key commands sit at 90 to 92, apart from the data blocks.
         /// </summary>
+        System = SettPribor,
+        Service = SettZone,
+        DevKey = SettKey,
+        Rout = SettModemGen,
+        Pim = SettRR,
+        Panel = StatePribor,
+        enStateData = StatePribor,
+        enExStateData = StateZone,
+        GsmSetting = StateModemGen,
+        StateModem = StateModemGen,
+        StateRadiosystem = StateRR,
+        User = TextField,
+        TypePeribor = Signature,
+        SerialPribor = SerialNumber,
         [Description("Добавить ключь")] AddKey = 90,
         [Description("Поиск ключа")] FindKey = 91,
         [Description("Отчистить буффер ключей")] ClearBuffKey = 92,

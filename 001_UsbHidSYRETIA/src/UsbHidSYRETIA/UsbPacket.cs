@@ -31,7 +31,26 @@ namespace UsbHidSYRETIA
             Error = 0x17,
             StartProgramming = 0x00,
             SuccessProgramming = 0x01,
-            Restart = 0x03
+            Restart = 0x03,
+            // команды прибора
+            Cmd_Ping = 0x30,
+            Cmd_Test = ConfigGet, // чтение таблицы блоков
+            Cmd_Begin = 0x31,
+            Cmd_End = 0x32,
+            Cmd_Clear = 0x33,
+            Cmd_Diag = 0xd0,
+            Cmd_Okay = Ok,
+            Cmd_KeyProg = 0xff,
+            Cmd_Get_Prop = ConfigResp, //  + таблица блоков
+            Cmd_Set_Prop = 0x3b, // чтение памяти: адрес + длина
+            Cmd_Get_Faz = 0xbb, //  + данные
+            Cmd_Set_Faz = ConfigSet, // запись памяти: адрес + данные
+            Cmd_Get_Extend = 0x63, //  + данные
+            Cmd_Set_Extend = 0xe3, //  + данные
+            CommandPanelMK = Cmd_Set_Extend,
+            E3_TO_DEVICE = Cmd_Set_Extend,
+            Buffer_64 = Cmd_Set_Extend,
+            RequestWrite = Cmd_Set_Extend
         }
 
         public EnTypePacket Cmd { get; set; }
@@ -91,6 +110,7 @@ namespace UsbHidSYRETIA
                         p[p.Length - 1] = (byte)Func.calcCheckSumm(p);
                         break;
                     case EnTypePacket.ConfigGet: // запрос чтения настроек
+                    case EnTypePacket.Cmd_Set_Prop:
                         p = new byte[] { valueReport, 9, 0x00, 0xFF,   (byte)Cmd, 0x00, 0x00, 0x00,0x00, 0x00};
                         var j = new byte[4];
                         j = BitConverter.GetBytes(Address);
@@ -125,6 +145,11 @@ namespace UsbHidSYRETIA
                         break;
 
                     case EnTypePacket.JournalGet: // запрос журнала
+                    case EnTypePacket.Cmd_Set_Extend:
+                    case EnTypePacket.Cmd_Begin:
+                    case EnTypePacket.Cmd_End:
+                    case EnTypePacket.Cmd_Clear:
+                    case EnTypePacket.Cmd_Ping:
                         p = new byte[6 + Data.Length];
                         p[0] = valueReport;
                         p[1] = (byte)(5 + Data.Length);
@@ -191,6 +216,8 @@ namespace UsbHidSYRETIA
             {
                 case EnTypePacket.IdentResp:
                 case EnTypePacket.ConfigResp:
+                case EnTypePacket.Cmd_Get_Faz:
+                case EnTypePacket.Cmd_Diag:
                     Data = new byte[lData];
                     Array.Copy(packet, 7, Data, 0, Data.Length);
                     var bd = new byte[2];
@@ -198,6 +225,7 @@ namespace UsbHidSYRETIA
                     Address = BitConverter.ToInt16(bd, 0);
                     break;
                 case EnTypePacket.JoutnalResp:
+                case EnTypePacket.Cmd_Get_Extend:
                     Data = new byte[lData];
                     Array.Copy(packet, 5, Data, 0, Data.Length);
                     break;
