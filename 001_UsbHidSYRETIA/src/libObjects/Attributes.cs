@@ -28,7 +28,10 @@ namespace libObjects
         Technologic1 = 3,
         Technologic4 = 4,        
         Address = 5,
-        AddressNotification = 6
+        AddressNotification = 6,
+        OXRANN = SecuryZone,
+        POGG = FireZone,
+        Technological_2 = Technologic4
     }
 
     public enum modeWorkPribor
@@ -39,12 +42,15 @@ namespace libObjects
         Loader = 122,
         General = 1,
         AfterTaktik = 2,
-        HandTaktik = 3
+        HandTaktik = 3,
+        NULL = 0
     }
     public enum ModeProgramm
     {
         Normal = 0,
-        Load = 1
+        Load = 1,
+        NoConnect = Normal,
+        Connect = Load
     }
 
     public enum ListParamm

@@ -125,7 +125,7 @@ namespace libObjects
             return true;
         }
 
-        public static int getIntFromByte(int b, int shiftCountBit, int mask)
+        public static int getIntFromByte(int b, int shiftCountBit, int mask = 1)
         {
             int resByte = b >> shiftCountBit;
             return (resByte&mask);
@@ -164,7 +164,7 @@ namespace libObjects
         /// Clears bits using countBit &lt;&lt; pos as a mask, so countBit is a bit mask (3 for two
         /// bits), not a bit count; e.g. b=0xFF, numm=1, pos=2, countBit=3 gives 0xF7.
         /// </summary>
-        public static byte setByteToInt(int b, int numm, int pos, int countBit)
+        public static byte setByteToInt(int b, int numm, int pos, int countBit = 1)
         {
             if (numm < 0) numm = 0;
             int i = 255 - (countBit << pos);
@@ -349,7 +349,7 @@ namespace libObjects
        }
 
        
-       public static byte[] fillArrayByte(byte[] b,int value)
+       public static byte[] fillArrayByte(byte[] b,int value = 0)
        {
            for (int i = 0; i < b.Length; i++)
                b[i] = (byte)value;

@@ -331,6 +331,7 @@ namespace PelreNor
         private Button btWrite;
         private Panel panelForm;
         private Panel panelProgress;
+        private Panel panelContent;
         private Button btStatePribor;
         private Button btJournalPribor;
         private Button btReadFromFile;

@@ -95,7 +95,7 @@ namespace libObjects
         /// Always marks the recipient unused and clears the phone. Only the channel and fire flags
         /// depend on emergency.
         /// </summary>
-        public void SetDefault(bool emergency)
+        public void SetDefault(bool emergency = false)
         {
             IsUse = false;
             if (emergency)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Parser.Config;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;

@@ -48,7 +48,7 @@ namespace libObjects
 
         public enum EnStateItemZoneDisplay
         {
-            NoSelect, Select, Blick
+            NoSelect, Select, Blick, DeSelect
         }
 
         static public class ZoneStaticClass

@@ -14,6 +14,7 @@ namespace libObjects
         public int _indexPhone { get; set; }
         public string _textPhone { get; set; }
         public bool _isCheck { get; set; }
+        public typeInterficeModem _typeInterfice { get; set; }
 
         public itemPhone() { }
         /// <summary>

@@ -2,11 +2,8 @@ using System;
 using System.Net;
 using System.Windows.Forms;
 using libObjects;
-using libObjects.IEC104;
 using PelreNor.UserControls;
 using PelreNor.UserControls.TableRulesModem;
-using PelreNor.CommunicationLibrary;
-using libObjects.ArchiveLav;
 
 namespace PelreNor.DialogForm
 {

@@ -1,5 +1,3 @@
-using PelreNor.FormCustomized.usResoft;
-using My.UserControls;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,6 +1,3 @@
-using PelreNor.Data;
-using PelreNor.JoinT;
-using My.UserControls;
 using System.Windows.Forms;
 
 namespace PelreNor.FormIntegrated

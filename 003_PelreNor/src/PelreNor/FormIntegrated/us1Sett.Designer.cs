@@ -1,5 +1,3 @@
-using PelreNor.FormCustomized;
-using PelreNor.Note;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

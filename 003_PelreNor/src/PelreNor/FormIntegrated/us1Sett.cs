@@ -1,5 +1,3 @@
-using PelreNor.FormCustomized;
-using PelreNor.Note;
 using PelreNor.Properties;
 using System;
 using System.Windows.Forms;

@@ -272,10 +272,10 @@ namespace PelreNor.FormIntegrated
                 if (item.Type != StateModemItems.EnTypeModem.None && 
                     item.Type != StateModemItems.EnTypeModem.Find)
                 {
-                    if (item.StateWIFI != StateModemItems.EnState.EnNone)          enWiFi = true;
-                    if (item.StateEthernet != StateModemItems.EnState.EnNone)      enEthernet = true;
-                    if (item.StateGPRS1 != StateModemItems.EnState.EnNone)         enSim1 = true;
-                    if (item.StateGPRS2 != StateModemItems.EnState.EnNone)         enSim2 = true;                    
+                    if (item.StateWIFI != StateModemItems.EnStateCanals.None)          enWiFi = true;
+                    if (item.StateEthernet != StateModemItems.EnStateCanals.None)      enEthernet = true;
+                    if (item.StateGPRS1 != StateModemItems.EnStateCanals.None)         enSim1 = true;
+                    if (item.StateGPRS2 != StateModemItems.EnStateCanals.None)         enSim2 = true;                    
                 }
             }
 

@@ -1,4 +1,3 @@
-using PelreNor.OpenClass;
 using LibrarySYRETIA.Classes.ExtensionClassis;
 using System.Drawing;
 using System.Windows.Forms;

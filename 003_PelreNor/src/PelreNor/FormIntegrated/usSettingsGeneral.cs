@@ -17,7 +17,7 @@ using PelreNor.UserControls.PanelZone;
 using PelreNor.UserControls.TakticaPanel;
 using PelreNor.UserControls.Rele;
 using libObjects;
-using LibrarySYRETIA.Classes;
+using LibrarySYRETIA.Classes; using ExtensionClassis = LibrarySYRETIA.Classes.ExtensionClassis;
 using UsbHidSYRETIA;
 using BitOperation = LibrarySYRETIA.Classes.BitOperation;
 

@@ -1,5 +1,3 @@
-using PelreNor.Data;
-using PelreNor.JoinT;
 using System;
 using System.Data;
 using System.Linq;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using libObjects;
-using usZoneBlock;
+using static PelreNor.FormIntegrated.usZoneBlock;
 
 namespace PelreNor.FormIntegrated
 {

@@ -72,7 +72,7 @@ namespace PelreNor.UserControls
         private Panel panelModemTop;
         private TextBox tbNumber1;
         private CheckBox chbIsUseSim1;
-        private Button btSettModem;
+        private System.Windows.Forms.Button btSettModem;
         private Label label2;
         private IPAddressControlLib.IPAddressControl ipAddressControl1;
         private ComboBox cbIWork;
@@ -597,7 +597,7 @@ namespace PelreNor.UserControls
             this.panelModemTop = new Panel();
             this.tbNumber1 = new TextBox();
             this.chbIsUseSim1 = new CheckBox();
-            this.btSettModem = new Button();
+            this.btSettModem = new System.Windows.Forms.Button();
             this.label2 = new Label();
             this.ipAddressControl1 = new IPAddressControlLib.IPAddressControl();
             this.cbIWork = new ComboBox();

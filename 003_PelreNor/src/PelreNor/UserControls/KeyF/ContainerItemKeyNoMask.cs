@@ -280,7 +280,7 @@ namespace PelreNor.UserControls.KeyF
     /// </summary>
     private void Item_ClickItem(Key key)
     {
-      if (key.State == KeyEnum.NoVisible)
+      if ((int)key.State == (int)KeyEnum.NoVisible)
       {
         DeActivateAllItem(null);
         if (ClickItem != null)

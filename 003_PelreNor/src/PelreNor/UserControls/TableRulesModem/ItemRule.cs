@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PelreNor.Properties;
-using LibrarySYRETIA.Classes;
+using LibrarySYRETIA.Classes; using ExtensionClassis = LibrarySYRETIA.Classes.ExtensionClassis;
 using libObjects;
 
 #endregion
