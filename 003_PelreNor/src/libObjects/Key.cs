@@ -167,7 +167,7 @@ namespace libObjects
                 string identif = "";
                 byte[] buf = new byte[7];
                 Array.Copy(b, 0, SerNumber, 0, 7);
-                TypeIdentifikator = (EnTypeIdentifikator)(Func.getIntFromByte(typeKey, 6, 2));
+                TypeIdentifikator = (EnTypeIdentifikator)(Func.getIntFromByte(typeKey, 6, 3));
                 // RBPass and RB are both stored as kind 1, so 0x26 in the seventh identifier byte
                 // tells them apart. Byte 6 is used for this only when the kind is read from bits
                 // 6-7.
