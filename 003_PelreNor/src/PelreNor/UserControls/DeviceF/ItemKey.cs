@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ItemDevice = PelreNor.UserControls.DeviceF.ItemDeviceNoMask; // ContainerItemDevice's rows
 
 namespace PelreNor.UserControls.DeviceF
 {
