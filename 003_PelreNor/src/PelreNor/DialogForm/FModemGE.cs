@@ -14,7 +14,7 @@ namespace PelreNor.DialogForm
     /// <summary>
     /// Форма для программирования параметров модема
     /// </summary>
-    public class FModemGE : Form
+    public class OptionalSettModemGE : Form
     {
         private int IDCommunicator;
         private bool needprogramming = false;
@@ -32,7 +32,7 @@ namespace PelreNor.DialogForm
         /// <summary>
         /// Конструктор
         /// </summary>     
-        public FModemGE()
+        public OptionalSettModemGE()
         {
             InitializeComponent();
             cbRule.SelectedIndexChanged += CbRule_SelectedIndexChanged;
@@ -63,7 +63,7 @@ namespace PelreNor.DialogForm
         /// <summary>
         /// Отображение параметров модема
         /// </summary>
-        public void DrawTable()
+        public void DrawForm()
         {
             IsLoading = true;
             chbSim1.Checked = Convert.ToBoolean(modem.Sim1.Enabled);
@@ -157,9 +157,9 @@ namespace PelreNor.DialogForm
                 ListViewItem<Link> lvi = new ListViewItem<Link>(item);
                 lvi.Tag = item;
                 lvi.Text = item.Pcn.Number.ToString();
+                lvi.SubItems.Add(item.Interfice.GetDescription());
                 lvi.SubItems.Add(item.Pcn.Address);
                 lvi.SubItems.Add(item.Pcn.Port.ToString());
-                lvi.SubItems.Add(item.Interfice.GetDescription());
                 lvi.SubItems.Add(item.IntervalTime.ToString());
                 switch (item.Interfice)
                 {
@@ -286,6 +286,10 @@ namespace PelreNor.DialogForm
 
         private void NudRule_ValueChanged(object sender, EventArgs e)
         {
+            // The port editor is made visible only after it has been filled from the Link.
+            if (!nudRule.Visible || lvRules.SelectedItems.Count == 0) return;
+            lvRules.SelectedItems[0].SubItems[3].Text = nudRule.Value.ToString();
+            ((Link)lvRules.SelectedItems[0].Tag).Pcn.Port = (int)nudRule.Value;
         }
         #endregion
 
@@ -706,7 +710,7 @@ namespace PelreNor.DialogForm
                     }
                     else
                     {
-                        // DHCP is stored as all-zero address, gateway and mask. DrawTable reads
+                        // DHCP is stored as all-zero address, gateway and mask. DrawForm reads
                         // exactly this back as DHCP.
                         modem.Ethernet.IPAddressLAN = new byte[4];
                         modem.Ethernet.Gateway = new byte[4];
@@ -739,11 +743,12 @@ namespace PelreNor.DialogForm
                     modem.WiFi._UDPPort = Convert.ToUInt16(txtPortWiFi.Text.Trim());
                     modem.WiFi.IntervalTest = Convert.ToByte(txtTestIntervalWiFi.Text.Trim());
                     modem.AccessPointNameWiFi = txtSSID.Text.Trim();
-                    modem.PassOwnPointNameWiFi= txtWIFIPassword.Text.Trim();
+                    modem.PassPointNameWiFi= txtWIFIPassword.Text.Trim();
                 }
             }
             // Written after HasChangesWiFi, which compares Enabled with the checkbox.
             modem.WiFi.Enabled = chbWiFi.Checked;
+            StaticData.Pribor.Links = lvRules.Items.Cast<ListViewItem>().Select(x => (Link)x.Tag).ToList();
         }
 
         /// <summary>
@@ -813,7 +818,7 @@ namespace PelreNor.DialogForm
                    modem.WiFi._UDPPort != Convert.ToUInt16(txtPortWiFi.Text.Trim()) ||
                    modem.WiFi.IntervalTest != Convert.ToByte(txtTestIntervalWiFi.Text.Trim())||
                    modem.AccessPointNameWiFi != txtSSID.Text.Trim() ||
-                   modem.PassOwnPointNameWiFi != txtWIFIPassword.Text.Trim();
+                   modem.PassPointNameWiFi != txtWIFIPassword.Text.Trim();
         }
 
         #endregion
@@ -826,9 +831,9 @@ namespace PelreNor.DialogForm
             {
                 foreach (ListViewItem item in lvRules.Items)
                 {
-                    // Rows are matched by the lower-cased text of subitem 2 containing the channel
-                    // name.
-                    if (item.SubItems[2].Text.ToLower().Contains("sim1"))
+                    // Rows are matched by the lower-cased text of subitem 1, the channel type,
+                    // containing the channel name.
+                    if (item.SubItems[1].Text.ToLower().Contains("sim1"))
                         lvRules.Items.Remove(item);
                     
                 }
@@ -851,7 +856,7 @@ namespace PelreNor.DialogForm
             {
                 foreach (ListViewItem item in lvRules.Items)
                 {
-                    if (item.SubItems[2].Text.ToLower().Contains("sim2"))
+                    if (item.SubItems[1].Text.ToLower().Contains("sim2"))
                         lvRules.Items.Remove(item);
 
                 }
@@ -873,7 +878,7 @@ namespace PelreNor.DialogForm
             {
                 foreach (ListViewItem item in lvRules.Items)
                 {
-                    if (item.SubItems[2].Text.ToLower().Contains("ethernet"))
+                    if (item.SubItems[1].Text.ToLower().Contains("ethernet"))
                         lvRules.Items.Remove(item);
 
                 }
@@ -895,7 +900,7 @@ namespace PelreNor.DialogForm
             {
                 foreach (ListViewItem item in lvRules.Items)
                 {
-                    if (item.SubItems[2].Text.ToLower().Contains("wi-fi"))
+                    if (item.SubItems[1].Text.ToLower().Contains("wi-fi"))
                         lvRules.Items.Remove(item);
 
                 }
