@@ -221,7 +221,7 @@ namespace PelreNor
             arrSend[5] = 0x00;
             arrSend[6] = 0x00;
             arrSend[7] = (byte)number;
-            arrSend[arrSend.Length - 1] = (byte)UsbHidSYRETIA.actionPocket.calcCheckSumm(arrSend);
+            arrSend[arrSend.Length - 1] = (byte)Func.calcCheckSumm(arrSend);
             return arrSend;
         }
         #endregion
