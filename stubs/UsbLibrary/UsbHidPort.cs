@@ -48,8 +48,14 @@ namespace UsbLibrary
             OnDataSend?.Invoke(this, EventArgs.Empty);
         }
 
+        internal bool IsOpen
+        {
+            get { return isOpen; }
+        }
+
         internal void RaiseDataRecieved(byte[] report)
         {
+            if (!isOpen) return; // a closed port takes no more input
             OnDataRecieved?.Invoke(this, new DataRecievedEventArgs(report));
         }
     }
