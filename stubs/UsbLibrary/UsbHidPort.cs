@@ -17,13 +17,17 @@ namespace UsbLibrary
         public event DataRecievedEventHandler OnDataRecieved;
 
         private bool isOpen;
+        private bool waitingDevice;
 
         /// <summary>
         /// True while a device of this VID/PID is plugged in; cheap, may be called again and again.
+        /// A port that found no device raises OnSpecifiedDeviceArrived once the device is there.
         /// </summary>
         public bool Open(bool exclusive)
         {
             isOpen = Panel.IsPresent && VendorId == Panel.VendorId && ProductId == Panel.ProductId;
+            if (isOpen && waitingDevice) OnSpecifiedDeviceArrived?.Invoke(this, EventArgs.Empty);
+            waitingDevice = !isOpen;
             return isOpen;
         }
 
