@@ -7,7 +7,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
-using System.Windows;
 
 
 

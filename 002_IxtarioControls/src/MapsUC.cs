@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using Ixtario.Utils;
+using Ixtario.Monitoring;
 
 namespace Ixtario.Controls
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using Ixtario.Monitoring;
-using Ixtario.Utility;
 
 namespace Ixtario.Controls
 {

@@ -1,4 +1,3 @@
-using SAClassLibrary;
 
 namespace Ixtario.Controls
 {

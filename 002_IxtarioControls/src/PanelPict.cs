@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SAClassLibrary;
+using Ixtario.Monitoring;
 
 namespace Ixtario.Controls
 {
