@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using libObjects;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PelreNor.Tests
+{
+    /// <summary>
+    /// The program as a user starts it: Form1 on its own UI thread with a message loop, the
+    /// stand-in panel as the USB device. Tests drive it through its own controls.
+    /// </summary>
+    public sealed class ProgramUnderTest : IDisposable
+    {
+        public Form1 Main { get; private set; }
+        private readonly Thread ui;
+
+        public ProgramUnderTest(bool waitForRead = true)
+        {
+            StandInPanel.Panel.Reset();
+            // as in a new process: no configuration read yet, a USB link not yet connected
+            StaticData.isReadConf = false;
+            StaticData.Usb = new UsbHidSYRETIA.UsbObject();
+            var created = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                Main = new Form1();
+                Main.HandleCreated += (s, e) => created.Set();
+                Application.Run(Main);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(created.Wait(30000), "the main window did not open");
+            if (waitForRead)
+                Assert.True(Until(() => StaticData.isReadConf && Ui(() => Main.Text.Contains("Серийный") && Find<Control>(Main, "usSettingsGeneral") != null && Find<Button>(Main, "btRead").Enabled)),
+                    "the panel was not found or its configuration not read");
+        }
+
+        /// <summary>Leaves the program by its own close path, answering its question with OK.</summary>
+        public void Dispose()
+        {
+            if (!ui.IsAlive) return;
+            Post(() => Main.Close());
+            Answer(DialogResult.OK);
+            Assert.True(Until(() => Main.IsDisposed), "the program did not close");
+        }
+
+        public T Ui<T>(Func<T> f) { return (T)Main.Invoke(f); }
+        public void Ui(Action a) { Main.Invoke(a); }
+        /// <summary>Runs on the UI thread without waiting: for clicks that open modal windows.</summary>
+        public void Post(Action a) { Main.BeginInvoke(a); }
+
+        public static bool Until(Func<bool> done, int timeoutMs = 60000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < timeoutMs)
+            {
+                if (done()) return true;
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>Clicks a control of the UI as a user would, without waiting for what it opens.</summary>
+        public void Click(Control c)
+        {
+            Post(() =>
+            {
+                if (c is Button b) b.PerformClick();
+                else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            });
+        }
+
+        public void Click(string name)
+        {
+            Click(Ui(() => Find<Control>(Main, name)));
+        }
+
+        /// <summary>Waits for an open window of the given type (name of its class) and returns it.</summary>
+        public Form WaitForm(string typeName, int timeoutMs = 60000)
+        {
+            Form found = null;
+            Until(() => (found = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, timeoutMs);
+            Assert.True(found != null, "no window " + typeName + " opened");
+            return found;
+        }
+
+        private Form[] OpenForms()
+        {
+            try { return Ui(() => Application.OpenForms.Cast<Form>().ToArray()); }
+            catch (InvalidOperationException) { return new Form[0]; }
+        }
+
+        /// <summary>Waits for a message box, answers it with the given button and returns its text.</summary>
+        public string Answer(DialogResult result, int timeoutMs = 60000)
+        {
+            var box = WaitForm("MessageBoxForm", timeoutMs);
+            var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Invoke(new Action(() =>
+            {
+                var bt = box.Controls.OfType<Button>().First(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString());
+                bt.PerformClick();
+            }));
+            Until(() => !OpenForms().Contains(box));
+            return text;
+        }
+    }
+}
