@@ -11,10 +11,6 @@ using PelreNor.DialogForm;
 using UsbHidSYRETIA;
 using Xunit;
 
-// The dialogs queue packets on and clear the program's one StaticData.Usb, which other test
-// classes also fill and read: test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace PelreNor.Tests
 {
     /// <summary>
