@@ -1040,6 +1040,7 @@ namespace PelreNor
                 int tableLength = (int)all[0];
                 Array.Copy(all, 1, StaticData.Pribor.NullTable, 0, tableLength);
                 Array.Copy(all, tableLength + 1, StaticData.Pribor.DataPriborSett, 0, all.Length - tableLength - 1);
+                StaticData.Pribor.ClearBlocks();
                 AddBlocks(StaticData.Pribor.NullTable);
                 UpdateInterfice();
                 MessageBox.Show("Конфигурация успешно загружена.", StaticData.NameProgramm);
@@ -1062,7 +1063,7 @@ namespace PelreNor
                     Array.Copy(StaticData.Pribor.NullTable, 0, all, start, StaticData.Pribor.NullTable.Length);
                     start += StaticData.Pribor.NullTable.Length;
                     Array.Copy(StaticData.Pribor.DataPriborSett, 0, all, start, StaticData.Pribor.DataPriborSett.Length);
-                    File.WriteAllBytes(f.Path + '\\' + f.NameFile + ".vec", all);
+                    File.WriteAllBytes(Path.Combine(f.Path, f.NameFile + ".vec"), all);
                     MessageBox.Show("Конфигурация успешно сохранена в файл.", StaticData.NameProgramm);
                 }
             }
@@ -1603,7 +1604,13 @@ namespace PelreNor
             control.Location = new System.Drawing.Point(0, 0);
             control.Size = panelContent.Size;
             control.Dock = DockStyle.Fill;
+            // Mono raises Load of a visible control while its window is being made, before Invoke
+            // knows the window's thread; the Invoke calls of the tasks Load starts then run on pool
+            // threads, and the windows they make there take no clicks. The window is made hidden.
+            control.Visible = false;
+            IntPtr handle = control.Handle;
             panelContent.Controls.Add(control);
+            control.Visible = true;
         }
 
         private void switchForm(string nameForm)

@@ -387,15 +387,15 @@ namespace PelreNor.UserControls
         }
 
         /// <summary>
-        /// With isEvent true only ClickOkEvent is raised and the buttons stay as they are; the
-        /// handler is expected to restore them. With false no event is raised, and the zone panel
-        /// and normal buttons are restored directly.
+        /// With isEvent true, or a block still in edit mode, only ClickOkEvent is raised and the
+        /// buttons stay as they are; the handler is expected to restore them. Otherwise no event is
+        /// raised, and the zone panel and normal buttons are restored directly.
         /// </summary>
         public void ClickButtonOk(bool isEvent = true)
         {
             ResetStateLinkView();
 
-            if (isEvent)
+            if (isEvent || IsEditControl())
             {
                 ClickOkEvent?.Invoke(this);
             }
