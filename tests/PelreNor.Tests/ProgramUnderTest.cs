@@ -20,9 +20,18 @@ namespace PelreNor.Tests
         public Form1 Main { get; private set; }
         private readonly Thread ui;
 
-        public ProgramUnderTest(bool waitForRead = true)
+        static ProgramUnderTest()
         {
-            StandInPanel.Panel.Reset();
+            // An exception escaping a window's message handling: Mono's test host (not
+            // interactive) would print it and end every message loop; a user is offered to go on
+            // (ThreadExceptionDialog), as here.
+            Application.ThreadException += (s, e) => Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
+        }
+
+        /// <param name="panelClock">the panel's clock at power-up (by default this computer's time)</param>
+        public ProgramUnderTest(bool waitForRead = true, DateTime? panelClock = null)
+        {
+            StandInPanel.Panel.Reset(panelClock ?? DateTime.Now);
             // as in a new process: no configuration read yet, a USB link not yet connected
             StaticData.isReadConf = false;
             StaticData.Usb = new UsbHidSYRETIA.UsbObject();
@@ -45,7 +54,7 @@ namespace PelreNor.Tests
         /// <summary>Leaves the program by its own close path, answering its question with OK.</summary>
         public void Dispose()
         {
-            if (!ui.IsAlive) return;
+            if (!ui.IsAlive || Main.IsDisposed) return; // already closed (by a test of the exit)
             Post(() => Main.Close());
             Answer(DialogResult.OK);
             Assert.True(Until(() => Main.IsDisposed), "the program did not close");

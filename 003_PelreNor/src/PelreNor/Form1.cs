@@ -584,13 +584,12 @@ namespace PelreNor
                             if (StaticData.Usb.LastSendPacket.Cmd == UsbPacket.EnTypePacket.Cmd_Set_Extend && StaticData.Usb.LastSendPacket.Data[0] == 0x16)
                             {
                                 StaticData.Usb.SetSleepResend(500);
-                                MessageBox.Show(StaticText.ClearJournalOk, StaticData.NameProgramm);
+                                this.BeginInvoke(new Action(() => { MessageBox.Show(StaticText.ClearJournalOk, StaticData.NameProgramm); }));
                             }
                             //-------------------Установка времени отработана-------------------------
                             if (StaticData.Usb.LastSendPacket.Cmd == UsbPacket.EnTypePacket.Cmd_Set_Extend && StaticData.Usb.LastSendPacket.Data[0] == 0x11)
                             {
-                                MessageBox.Show(StaticText.SetTimeToPriborOk, StaticData.NameProgramm);
-                                this.BeginInvoke(new Action(() => { TimeInvoke(DateTime.Now); }));
+                                this.BeginInvoke(new Action(() => { MessageBox.Show(StaticText.SetTimeToPriborOk, StaticData.NameProgramm); TimeInvoke(DateTime.Now); }));
                             }
                             //-------------------Обновление процесс--------------------------
                             try

@@ -313,6 +313,7 @@ namespace PelreNor.DialogForm
             this.chbFire.TabIndex = 6;
             this.chbFire.Text = "Пожар";
             this.chbFire.UseVisualStyleBackColor = true;
+            this.chbFire.Click += new System.EventHandler(this.chbTypeEvent_CheckedChanged);
             // 
             // chbNeutral
             // 

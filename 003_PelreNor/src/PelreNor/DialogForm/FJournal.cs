@@ -237,9 +237,10 @@ namespace PelreNor.DialogForm
             timeLoad = time;            
             timeGet = time;
             listItems = new List<JournalItem>();
-            // After each time read, the "more" button is reset to 50 records. Unless the read came
-            // from the button, the latest event is requested next.
-            CountEventBtClick = 50;
+            // After each time read, the "more" button is reset to 50 records and the view to the
+            // last 50 (not a date range). Unless the read came from the button, the latest event
+            // is requested next.
+            CountEventBtClick = CountEventBtClickNoChange = 50;
             UpdataTextBtMore();
             if (!isGetTimeClickButton)
             {
@@ -459,6 +460,12 @@ namespace PelreNor.DialogForm
                     }
                 }
             }
+            else if (CountEventBtClick != 0)
+            {
+                // While a list loads, the record the panel lacks is the lowest one asked for
+                // (record 0, below its first): the list is complete.
+                DrawListItems(CropBorderEvents());
+            }
             else
             {
                 // A failed read shifts the probe by one record and retries. It moves down unless
@@ -624,15 +631,14 @@ namespace PelreNor.DialogForm
                 borderFind = leftBorderFindR - (leftBorderFindR - leftBorderFindL) / 2;
 
                 // A gap of 2 or less is treated as found. The same record is then passed straight
-                // to the right-border search, which may immediately queue the whole range.
+                // to the right-border search, which queues its own probe or the whole range.
                 if (Math.Abs(leftBorderFindL - leftBorderFindR) <= 2)
                 {
                     functionFindBorder = FindRightBorderItem;
                     functionFindBorder(ji);
+                    return;
                 }
 
-                // This still runs after the switch above. Any queue that the right search built is
-                // replaced here, because SetPacketNumberRow clears the queue first.
                 SetPacketNumberRow(borderFind);
             }
         }
