@@ -25,6 +25,8 @@ namespace PelreNor.Tests
             StandInPanel.Panel.Reset();
             // as in a new process: no configuration read yet, a USB link not yet connected
             StaticData.isReadConf = false;
+            StaticData.OldClickDevice = null;
+            StaticData.OldClickKey = null;
             StaticData.Usb = new UsbHidSYRETIA.UsbObject();
             var created = new ManualResetEventSlim();
             ui = new Thread(() =>
@@ -79,6 +81,27 @@ namespace PelreNor.Tests
             {
                 if (c is Button b) b.PerformClick();
                 else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            });
+        }
+
+        /// <summary>
+        /// Clicks a control with the mouse as a user would (down, click, mouse click, up), for
+        /// controls that act on mouse events rather than on Click; does not wait.
+        /// </summary>
+        public void MouseClick(Control c)
+        {
+            MouseClick(() => c);
+        }
+
+        /// <summary>As MouseClick, on the control found when the click runs (for controls a redraw replaces).</summary>
+        public void MouseClick(Func<Control> find)
+        {
+            Post(() =>
+            {
+                var c = find();
+                var at = new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0);
+                foreach (var on in new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" })
+                    typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { at });
             });
         }
 

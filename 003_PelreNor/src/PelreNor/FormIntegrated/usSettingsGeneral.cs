@@ -1176,9 +1176,8 @@ namespace PelreNor.FormIntegrated
 
 			try
 			{
-				// Keys are repositioned only when no device was remembered; OldClickKey is not
-				// checked here.
-				if (StaticData.OldClickDevice == null)
+				// Keys are repositioned only when no key was remembered.
+				if (StaticData.OldClickKey == null)
 				{
 					usKeyList1.ActivationItemsFirst();
 					UsPanelZone1.ActivationFirstSelect();
@@ -2058,21 +2057,22 @@ namespace PelreNor.FormIntegrated
 
 		private void UpdateInterficeDevice(bool isNow = false)
 		{
-			// Every UI call is marshalled with Invoke, because these methods run on pool threads
-			// started by the UpdateAsync methods.
-			Invoke(new Action(() => { usDeviceList1.UpdateAllItems(isNow); }));
+			// Every UI call is marshalled with BeginInvoke, because these methods run on pool threads
+			// started by the UpdateAsync methods (under Mono this control's Invoke runs them on the
+			// pool thread, whose controls then never get mouse input).
+			BeginInvoke(new Action(() => { usDeviceList1.UpdateAllItems(isNow); }));
 
-			Invoke(new Action(() => { FilterDeviceBlock(); }));
+			BeginInvoke(new Action(() => { FilterDeviceBlock(); }));
 
-			Invoke(new Action(() => { contentBlockDevice.DeEditControl(); }));
+			BeginInvoke(new Action(() => { contentBlockDevice.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeKey()
 		{
-			Invoke(new Action(() => { usKeyList1.UpdateAllItems(); }));
+			BeginInvoke(new Action(() => { usKeyList1.UpdateAllItems(); }));
 
-			Invoke(new Action(() => { FilterKeyBlock(); }));
-			Invoke(new Action(() => { contentBlockKey.DeEditControl(); }));
+			BeginInvoke(new Action(() => { FilterKeyBlock(); }));
+			BeginInvoke(new Action(() => { contentBlockKey.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeRele()
@@ -2359,6 +2359,7 @@ namespace PelreNor.FormIntegrated
 			// active-mode command is queued last; this order matches the other places that leave a
 			// mode.
 			StaticData.Usb.ClearQueue();
+			StaticData.Pribor.ModePribor = Pribor.EnModePribor.General;
 			StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.CommandPanelMK, new byte[] { 0x43 }); // выключить сирену и вернуться в Chanel0
 			StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.CommandPanelMK, new byte[] { 0x43 }); // выключить сирену и вернуться в Chanel0
 			StaticData.Usb.AddPacket(UsbPacket.EnTypePacket.CommandPanelMK, new byte[] { 0x36, 0x63 }); // Активный режим
