@@ -39,11 +39,15 @@ namespace PelreNor.DialogForm
             tbRule.TextChanged += TbRule_TextChanged;
             nudRule.ValueChanged += NudRule_ValueChanged;
 
-            // The editors are children of the ListView so their Location can be taken directly
-            // from subitem bounds.
-            lvRules.Controls.Add(cbRule);
-            lvRules.Controls.Add(tbRule);
-            lvRules.Controls.Add(nudRule);
+            // The editors lie over the ListView in its parent, in front of it: Mono draws a
+            // ListView's own children under its rows. Their Location is the subitem bounds
+            // carried over to the parent.
+            lvRules.Parent.Controls.Add(cbRule);
+            lvRules.Parent.Controls.Add(tbRule);
+            lvRules.Parent.Controls.Add(nudRule);
+            cbRule.BringToFront();
+            tbRule.BringToFront();
+            nudRule.BringToFront();
 
             // The range 0 to 65535 matches a port value, which is what this editor is shown for.
             nudRule.Minimum = 0;
@@ -154,8 +158,11 @@ namespace PelreNor.DialogForm
 
             foreach (Link item in StaticData.Pribor.Links)
             {
-                ListViewItem<Link> lvi = new ListViewItem<Link>(item);
-                lvi.Tag = item;
+                // Each row edits a copy of its Link, so closing without saving leaves
+                // Pribor.Links as it was; Save puts the rows' links in its place.
+                Link copy = new Link { Interfice = item.Interfice, IntervalTime = item.IntervalTime, Pcn = new itemPCN { Number = item.Pcn.Number, IsIp = item.Pcn.IsIp, Address = item.Pcn.Address, Port = item.Pcn.Port, Protocol = item.Pcn.Protocol } };
+                ListViewItem<Link> lvi = new ListViewItem<Link>(copy);
+                lvi.Tag = copy;
                 lvi.Text = item.Pcn.Number.ToString();
                 lvi.SubItems.Add(item.Interfice.GetDescription());
                 lvi.SubItems.Add(item.Pcn.Address);
@@ -268,6 +275,9 @@ namespace PelreNor.DialogForm
 
         private void TbRule_TextChanged(object sender, EventArgs e)
         {
+            // Clearing the editor while it is placed over another cell would write the empty
+            // text into that row and its Link; as with cbRule, those changes are ignored.
+            if (isMouseClicked) return;
             // This writes to the selected row's subitem at Index, so a row must be selected while
             // tbRule has focus.
             lvRules.SelectedItems[0].SubItems[Index].Text = tbRule.Text;
@@ -829,10 +839,11 @@ namespace PelreNor.DialogForm
             gbSim1.Enabled = chbSim1.Checked;
             if (!chbSim1.Checked)
             {
-                foreach (ListViewItem item in lvRules.Items)
+                foreach (ListViewItem item in lvRules.Items.Cast<ListViewItem>().ToList())
                 {
                     // Rows are matched by the lower-cased text of subitem 1, the channel type,
-                    // containing the channel name.
+                    // containing the channel name. A copy of the rows is walked, as rows are
+                    // removed on the way.
                     if (item.SubItems[1].Text.ToLower().Contains("sim1"))
                         lvRules.Items.Remove(item);
                     
@@ -854,7 +865,7 @@ namespace PelreNor.DialogForm
             gbSim2.Enabled = chbSim2.Checked;
             if (!chbSim2.Checked)
             {
-                foreach (ListViewItem item in lvRules.Items)
+                foreach (ListViewItem item in lvRules.Items.Cast<ListViewItem>().ToList())
                 {
                     if (item.SubItems[1].Text.ToLower().Contains("sim2"))
                         lvRules.Items.Remove(item);
@@ -876,7 +887,7 @@ namespace PelreNor.DialogForm
             gbEthernet.Enabled = chbEthernet.Checked;
             if (!chbEthernet.Checked)
             {
-                foreach (ListViewItem item in lvRules.Items)
+                foreach (ListViewItem item in lvRules.Items.Cast<ListViewItem>().ToList())
                 {
                     if (item.SubItems[1].Text.ToLower().Contains("ethernet"))
                         lvRules.Items.Remove(item);
@@ -898,7 +909,7 @@ namespace PelreNor.DialogForm
             gbWiFi.Enabled = chbWiFi.Checked;
             if (!chbWiFi.Checked)
             {
-                foreach (ListViewItem item in lvRules.Items)
+                foreach (ListViewItem item in lvRules.Items.Cast<ListViewItem>().ToList())
                 {
                     if (item.SubItems[1].Text.ToLower().Contains("wi-fi"))
                         lvRules.Items.Remove(item);
@@ -999,17 +1010,24 @@ namespace PelreNor.DialogForm
                         {
                             if (e.X < sub.Bounds.Left + sub.Bounds.Width)
                             {
-                                cbRule.Location = new Point(sub.Bounds.Left, sub.Bounds.Top);
+                                Point at = lvRules.Parent.PointToClient(lvRules.PointToScreen(sub.Bounds.Location));
+                                cbRule.Location = at;
                                 cbRule.Size = new Size(sub.Bounds.Width, sub.Bounds.Height);
                                 cbRule.Visible = false;
 
-                                tbRule.Location = new Point(sub.Bounds.Left, sub.Bounds.Top);
+                                tbRule.Location = at;
                                 tbRule.Size = new Size(sub.Bounds.Width, sub.Bounds.Height);
                                 tbRule.Visible = false;
 
-                                nudRule.Location = new Point(sub.Bounds.Left, sub.Bounds.Top);
+                                nudRule.Location = at;
                                 nudRule.Size = new Size(sub.Bounds.Width, sub.Bounds.Height);
                                 nudRule.Visible = false;
+
+                                // Index records which subitem the visible editor belongs to. The
+                                // TextChanged and SelectedIndexChanged handlers write into
+                                // SubItems[Index] as the editor is filled below, so it is set
+                                // first.
+                                Index = i;
 
                                 // The editors are cleared and hidden before the switch, so only
                                 // the editor for the clicked column becomes visible. No values
@@ -1077,10 +1095,6 @@ namespace PelreNor.DialogForm
                                     default:
                                         break;
                                 }
-                                // Index records which subitem the visible editor belongs to. The
-                                // TextChanged and SelectedIndexChanged handlers write into
-                                // SubItems[Index], so it must be set whenever an editor is shown.
-                                Index = i;
                             }
                         }
                     }

@@ -130,8 +130,8 @@ namespace PelreNor.FormIntegrated
 
 
 				UpdateInteficeZones();
-				// These calls start background tasks and return at once; each one marshals its UI
-				// work back with Invoke. They are not awaited here, so the order in which they
+				// These calls start background tasks and return at once; each one posts its UI
+				// work back with BeginInvoke. They are not awaited here, so the order in which they
 				// finish is not fixed.
 				UpdateAsyncDevice(true);
 
@@ -2043,48 +2043,50 @@ namespace PelreNor.FormIntegrated
 
 		private void UpdateInterficeTaktic()
 		{
-			Invoke(new Action(() =>
+			BeginInvoke(new Action(() =>
 			{
 				UsTakticaPanel1.DrawForm(UsPanelZone1.GetSelectZone()?.CurrentZone);
 			}));
 
-			Invoke((new Action(() =>
+			BeginInvoke((new Action(() =>
 			{
 				UsTakticaPanel1.BlockedControls(true);
 			})));
 
-			Invoke(new Action(() => { contentBlockTaktic.DeEditControl(); }));
+			BeginInvoke(new Action(() => { contentBlockTaktic.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeDevice(bool isNow = false)
 		{
-			// Every UI call is marshalled with Invoke, because these methods run on pool threads
-			// started by the UpdateAsync methods.
-			Invoke(new Action(() => { usDeviceList1.UpdateAllItems(isNow); }));
+			// Every UI call is posted with BeginInvoke, because these methods run on pool threads
+			// started by the UpdateAsync methods. They start during Load, before Mono counts the
+			// form's handle as created, so Invoke would run them here and give the controls they
+			// show handles that get no input.
+			BeginInvoke(new Action(() => { usDeviceList1.UpdateAllItems(isNow); }));
 
-			Invoke(new Action(() => { FilterDeviceBlock(); }));
+			BeginInvoke(new Action(() => { FilterDeviceBlock(); }));
 
-			Invoke(new Action(() => { contentBlockDevice.DeEditControl(); }));
+			BeginInvoke(new Action(() => { contentBlockDevice.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeKey()
 		{
-			Invoke(new Action(() => { usKeyList1.UpdateAllItems(); }));
+			BeginInvoke(new Action(() => { usKeyList1.UpdateAllItems(); }));
 
-			Invoke(new Action(() => { FilterKeyBlock(); }));
-			Invoke(new Action(() => { contentBlockKey.DeEditControl(); }));
+			BeginInvoke(new Action(() => { FilterKeyBlock(); }));
+			BeginInvoke(new Action(() => { contentBlockKey.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeRele()
 		{
-			Invoke(new Action(() => { usRele1.DrawForm(); }));
-			Invoke(new Action(() => { contentBlockRele.DeEditControl(); }));
+			BeginInvoke(new Action(() => { usRele1.DrawForm(); }));
+			BeginInvoke(new Action(() => { contentBlockRele.DeEditControl(); }));
 		}
 
 		private void UpdateInterficeModem()
 		{
-			Invoke(new Action(() => { usModem1.DrawForm(); }));
-			Invoke(new Action(() => { contentBlockModem.DeEditControl(); }));
+			BeginInvoke(new Action(() => { usModem1.DrawForm(); }));
+			BeginInvoke(new Action(() => { contentBlockModem.DeEditControl(); }));
 		}
 
 		/// <summary>

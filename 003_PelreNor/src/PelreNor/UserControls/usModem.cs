@@ -304,7 +304,8 @@ namespace PelreNor.UserControls
         /// <summary>
         /// The extra settings dialog is drawn from the stored data, so unsaved edits are saved
         /// first when the user confirms. Cancelling redraws this panel from the stored data and
-        /// drops the edits.
+        /// drops the edits. After the dialog this panel is drawn again, as the dialog may change
+        /// the channels and the Wi-Fi network shown here, which SaveData would otherwise put back.
         /// </summary>
         private void btSettModem_Click(object sender, EventArgs e)
         {
@@ -318,6 +319,7 @@ namespace PelreNor.UserControls
                         optionalSettModemGe.DrawForm();
                         optionalSettModemGe.ShowDialog();
                     }
+                    this.DrawForm();
                 }
                 else
                     this.DrawForm();
@@ -329,6 +331,7 @@ namespace PelreNor.UserControls
                     optionalSettModemGe.DrawForm();
                     optionalSettModemGe.ShowDialog();
                 }
+                this.DrawForm();
             }
         }
 

@@ -40,7 +40,8 @@ namespace PelreNor.UserControls.TakticaPanel
 
         /// <summary>
         /// Shared handler for chDelSet and chDelSir. Checking a box enables its delay panel and
-        /// selects the shortest delay, so a checked box never saves without a button picked.
+        /// selects the shortest delay, so a checked box never saves without a button picked;
+        /// while DrawForm fills the controls, the entry delay keeps the stored button.
         /// </summary>
         private void ch_CheckedChanged(object sender, EventArgs e)
         {
@@ -64,7 +65,9 @@ namespace PelreNor.UserControls.TakticaPanel
                     if (i == 1)
                     {
                         panelDelSir.Enabled = true;
-                        rbDelAlarm15.Checked = true;
+                        // DrawForm has already selected the stored entry delay.
+                        if (!isCheck)
+                            rbDelAlarm15.Checked = true;
                     }
                     else
                     {
@@ -187,9 +190,8 @@ namespace PelreNor.UserControls.TakticaPanel
                 chNotmFire.Checked = Convert.ToBoolean(zone.NotmFire);
                 chNotmSecury.Checked = Convert.ToBoolean(zone.NotmSecury);
 
-                // Setting Checked here raises ch_CheckedChanged, which for a newly checked box
-                // selects 15 s, so DelAlarm must already be shown above. The same holds for
-                // chDelSet and 32 s.
+                // Setting Checked here raises ch_CheckedChanged, which leaves the DelAlarm button
+                // shown above while isCheck is raised.
                 chDelSir.Checked = Convert.ToBoolean(zone.DelSir);
 
                 if (!chDelSir.Checked)
