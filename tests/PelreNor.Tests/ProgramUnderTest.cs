@@ -12,13 +12,15 @@ using Xunit;
 namespace PelreNor.Tests
 {
     /// <summary>
-    /// The program as a user starts it: Form1 on its own UI thread with a message loop, the
-    /// stand-in panel as the USB device. Tests drive it through its own controls.
+    /// The program as a user starts it: Form1 on a window thread with a message loop, the
+    /// stand-in panel as the USB device. Tests drive it through its own controls. Every program of
+    /// the run shares one window thread: Mono's X11 driver routes the events of windows a finished
+    /// thread left behind to the next thread's loop and corrupts its memory.
     /// </summary>
     public sealed class ProgramUnderTest : IDisposable
     {
         public Form1 Main { get; private set; }
-        private readonly Thread ui;
+        private static Control ui;
 
         static ProgramUnderTest()
         {
@@ -26,6 +28,20 @@ namespace PelreNor.Tests
             // interactive) would print it and end every message loop; a user is offered to go on
             // (ThreadExceptionDialog), as here.
             Application.ThreadException += (s, e) => Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
+            var ready = new ManualResetEventSlim();
+            Control host = null; // set here, not in the thread: the thread may not wait on this type's initializer
+            var thread = new Thread(() =>
+            {
+                host = new Control();
+                host.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            ui = host;
         }
 
         /// <param name="panelClock">the panel's clock at power-up (by default this computer's time)</param>
@@ -37,17 +53,9 @@ namespace PelreNor.Tests
             StaticData.OldClickDevice = null;
             StaticData.OldClickKey = null;
             StaticData.Usb = new UsbHidSYRETIA.UsbObject();
-            var created = new ManualResetEventSlim();
-            ui = new Thread(() =>
-            {
-                Main = new Form1();
-                Main.HandleCreated += (s, e) => created.Set();
-                Application.Run(Main);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(created.Wait(30000), "the main window did not open");
+            Main = Ui(() => new Form1());
+            Post(() => Main.Show()); // as Application.Run shows it: a window its Load opens does not hold the test
+            Assert.True(Until(() => Ui(() => Main.IsHandleCreated)), "the main window did not open");
             if (waitForRead)
                 Assert.True(Until(() => StaticData.isReadConf && Ui(() => Main.Text.Contains("Серийный") && Find<Control>(Main, "usSettingsGeneral") != null && Find<Button>(Main, "btRead").Enabled)),
                     "the panel was not found or its configuration not read");
@@ -56,16 +64,16 @@ namespace PelreNor.Tests
         /// <summary>Leaves the program by its own close path, answering its question with OK.</summary>
         public void Dispose()
         {
-            if (!ui.IsAlive || Main.IsDisposed) return; // already closed (by a test of the exit)
+            if (Ui(() => Main.IsDisposed)) return; // already closed (by a test of the exit)
             Post(() => Main.Close());
             Answer(DialogResult.OK);
-            Assert.True(Until(() => Main.IsDisposed), "the program did not close");
+            Assert.True(Until(() => Ui(() => Main.IsDisposed)), "the program did not close");
         }
 
-        public T Ui<T>(Func<T> f) { return (T)Main.Invoke(f); }
-        public void Ui(Action a) { Main.Invoke(a); }
+        public T Ui<T>(Func<T> f) { return (T)ui.Invoke(f); }
+        public void Ui(Action a) { ui.Invoke(a); }
         /// <summary>Runs on the UI thread without waiting: for clicks that open modal windows.</summary>
-        public void Post(Action a) { Main.BeginInvoke(a); }
+        public void Post(Action a) { ui.BeginInvoke(a); }
 
         public static bool Until(Func<bool> done, int timeoutMs = 60000)
         {
