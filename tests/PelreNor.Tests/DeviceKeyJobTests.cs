@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -144,9 +145,6 @@ namespace PelreNor.Tests
             using (var app = new ProgramUnderTest())
             {
                 var s = Screen(app);
-                // the blocks' buttons belong to the window's own thread, so the mouse reaches them
-                Assert.False(app.Ui(() => Button(s, Devices, "btAddDevice").InvokeRequired || Button(s, Keys, "btAddDevice").InvokeRequired));
-
                 EnrolDevices(app, s, 3, 4);
                 Assert.Equal(new[] { 3, 4 }, Enrolled(app).Select(d => d.NumberZone()));
                 Assert.Equal(Pribor.EnModePribor.General, app.Ui(() => StaticData.Pribor.ModePribor));
@@ -190,26 +188,33 @@ namespace PelreNor.Tests
         }
 
         [Fact]
-        public void DeviceDeletedByOkNotByCancelAndWritten()
+        public void DeviceAndKeyDeletedByOkNotByCancelAndWritten()
         {
             using (var app = new ProgramUnderTest())
             {
                 var s = Screen(app);
                 EnrolDevices(app, s, 3, 4);
+                EnrolTwoKeys(app, s);
 
-                app.MouseClick(DeviceCard(app, s, 3));
-                Press(app, s, Devices, "btDelDevice");
-                Press(app, s, Devices, "btCancel");
-                Assert.True(ProgramUnderTest.Until(() => app.Ui(() => !Button(s, Devices, "btCancel").Visible)));
-                Assert.Equal(2, Enrolled(app).Count);
+                foreach (var block in new[] { Devices, Keys })
+                {
+                    Func<Control> card = () => block == Devices ? (Control)DeviceCard(app, s, 3) : KeyCard(app, s, 0);
+                    Func<int> count = () => block == Devices ? Enrolled(app).Count : EnrolledKeys(app).Count;
+                    app.MouseClick(card());
+                    Press(app, s, block, "btDelDevice");
+                    Press(app, s, block, "btCancel");
+                    Assert.True(ProgramUnderTest.Until(() => app.Ui(() => !Button(s, block, "btCancel").Visible)));
+                    Assert.Equal(2, count());
 
-                app.MouseClick(DeviceCard(app, s, 3));
-                Press(app, s, Devices, "btDelDevice");
-                Press(app, s, Devices, "btOk");
-                Assert.True(ProgramUnderTest.Until(() => Enrolled(app).Count == 1));
+                    app.MouseClick(card());
+                    Press(app, s, block, "btDelDevice");
+                    Press(app, s, block, "btOk");
+                    Assert.True(ProgramUnderTest.Until(() => count() == 1));
+                }
 
                 WriteAndReadBack(app, s);
                 Assert.Equal(4, Enrolled(app).Single().NumberZone());
+                Assert.Equal(1, EnrolledKeys(app).Single().NumberKey);
             }
         }
 
@@ -255,30 +260,6 @@ namespace PelreNor.Tests
                 key = EnrolledKeys(app)[1];
                 Assert.Equal("1,2,3", Mask(key));
                 Assert.Equal(Key.EnTypeKey.SecuryS, key.TypeKey);
-            }
-        }
-
-        [Fact]
-        public void KeyDeletedByOkNotByCancelAndWritten()
-        {
-            using (var app = new ProgramUnderTest())
-            {
-                var s = Screen(app);
-                EnrolTwoKeys(app, s);
-
-                app.MouseClick(KeyCard(app, s, 0));
-                Press(app, s, Keys, "btDelDevice");
-                Press(app, s, Keys, "btCancel");
-                Assert.True(ProgramUnderTest.Until(() => app.Ui(() => !Button(s, Keys, "btCancel").Visible)));
-                Assert.Equal(2, EnrolledKeys(app).Count);
-
-                app.MouseClick(KeyCard(app, s, 0));
-                Press(app, s, Keys, "btDelDevice");
-                Press(app, s, Keys, "btOk");
-                Assert.True(ProgramUnderTest.Until(() => EnrolledKeys(app).Count == 1));
-
-                WriteAndReadBack(app, s);
-                Assert.Equal(1, EnrolledKeys(app).Single().NumberKey);
             }
         }
 

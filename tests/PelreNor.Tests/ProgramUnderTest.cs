@@ -64,10 +64,23 @@ namespace PelreNor.Tests
         /// <summary>Leaves the program by its own close path, answering its question with OK.</summary>
         public void Dispose()
         {
-            if (Ui(() => Main.IsDisposed)) return; // already closed (by a test of the exit)
-            Post(() => Main.Close());
-            Answer(DialogResult.OK);
-            Assert.True(Until(() => Ui(() => Main.IsDisposed)), "the program did not close");
+            try
+            {
+                if (Ui(() => Main.IsDisposed)) return; // already closed (by a test of the exit)
+                Post(() => Main.Close());
+                Answer(DialogResult.OK);
+                Assert.True(Until(() => Ui(() => Main.IsDisposed)), "the program did not close");
+            }
+            finally
+            {
+                // a dialog a failed test left open would hold the window thread the next test shares
+                Until(() => Ui(() =>
+                {
+                    var left = Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToArray();
+                    foreach (var f in left) f.Close();
+                    return left.Length == 0;
+                }), 10000);
+            }
         }
 
         public T Ui<T>(Func<T> f) { return (T)ui.Invoke(f); }
@@ -132,7 +145,7 @@ namespace PelreNor.Tests
         {
             Form found = null;
             Until(() => (found = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, timeoutMs);
-            Assert.True(found != null, "no window " + typeName + " opened");
+            Assert.True(found != null, "no window " + typeName + " opened; open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
             return found;
         }
 

@@ -121,8 +121,10 @@ namespace PelreNor.Tests
         {
             using (var app = new ProgramUnderTest())
             {
-                var add = app.Ui(() => ProgramUnderTest.Find<Button>(ProgramUnderTest.Find<Control>(Screen(app), "contentBlockDevice"), "btAddDevice"));
-                Assert.True(ProgramUnderTest.Until(() => add.IsHandleCreated), "the add button was not made");
+                // the blocks are drawn by tasks the screen starts as it loads
+                var edit = app.Ui(() => new[] { "contentBlockTaktic", "contentBlockRele", "contentBlockModem", "contentBlockDevice", "contentBlockKey" }
+                    .Select(b => ProgramUnderTest.Find<Button>(ProgramUnderTest.Find<Control>(Screen(app), b), "btMoveDevice")).ToArray());
+                Assert.True(ProgramUnderTest.Until(() => app.Ui(() => edit.All(b => b.Visible))), "the blocks were not drawn");
                 // under Mono a window made on another thread gets no mouse input
                 var foreign = app.Ui(() =>
                 {

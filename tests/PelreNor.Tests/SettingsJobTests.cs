@@ -331,19 +331,6 @@ namespace PelreNor.Tests
         }
 
         [Fact]
-        public void BlockButtonsShownAtLoadBelongToTheWindowThread()
-        {
-            // Under Mono a control whose window is made on another thread gets no mouse input.
-            using (var app = new ProgramUnderTest())
-            {
-                var buttons = app.Ui(() => new[] { "contentBlockTaktic", "contentBlockRele", "contentBlockModem", "contentBlockDevice", "contentBlockKey" }
-                    .Select(b => Get<Button>(app, b, "btMoveDevice")).ToArray());
-                Assert.True(ProgramUnderTest.Until(() => app.Ui(() => buttons.All(b => b.Visible))));
-                Assert.All(buttons, b => Assert.False(app.Ui(() => b.InvokeRequired), b.Parent.Parent.Parent.Name));
-            }
-        }
-
-        [Fact]
         public void DialCellEditorsWriteTheirOwnCellAndCloseLeavesTheLinks()
         {
             using (var app = new ProgramUnderTest())
