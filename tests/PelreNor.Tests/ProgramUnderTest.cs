@@ -73,6 +73,12 @@ namespace PelreNor.Tests
             }
             finally
             {
+                // a program a failed test could not close would go on driving the next test's USB link
+                if (!Ui(() => Main.IsDisposed))
+                {
+                    ((Thread)typeof(Form1).GetField("threadFind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).Abort();
+                    Ui(() => Main.Dispose());
+                }
                 // a dialog a failed test left open would hold the window thread the next test shares
                 Until(() => Ui(() =>
                 {
