@@ -319,10 +319,7 @@ namespace PelreNor.UserControls
                         optionalSettModemGe.DrawForm();
                         optionalSettModemGe.ShowDialog();
                     }
-                    this.DrawForm();
                 }
-                else
-                    this.DrawForm();
             }
             else
             {
@@ -331,8 +328,8 @@ namespace PelreNor.UserControls
                     optionalSettModemGe.DrawForm();
                     optionalSettModemGe.ShowDialog();
                 }
-                this.DrawForm();
             }
+            this.DrawForm();
         }
 
         /// <summary>
