@@ -62,8 +62,8 @@ namespace PelreNor.Tests
             var recs = new[] { Record(3, 0x48, 0), Record(2, 0x03, 2), Record(1, 0x34, 5) };
             string dir = Path.Combine(Path.GetTempPath(), "journal" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            // FJournal joins folder and name with a backslash, as on Windows
-            string csv = dir + "\\j.csv", txt = dir + "\\j.txt";
+            // the files land inside the chosen folder
+            string csv = Path.Combine(dir, "j.csv"), txt = Path.Combine(dir, "j.txt");
             var j = new FJournal();
             // The "done" message boxes are closed as they come up.
             var closer = new Timer { Interval = 50 };

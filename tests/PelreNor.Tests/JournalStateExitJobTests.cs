@@ -100,13 +100,12 @@ namespace PelreNor.Tests
                         ProgramUnderTest.Find<Button>(sel, "btOk").PerformClick();
                     }));
                     Assert.Equal("Журнал успешно сохранен.", app.Answer(DialogResult.OK));
-                    // the program joins folder and name with a backslash, as on Windows
+                    // inside the chosen folder
                     var r = rows[0];
-                    Assert.Equal(new[] { r.Number + "\t" + r.GetDisplayTime() + "\t" + r.GetDisplayEvent() }, File.ReadAllLines(dir + "\\j.txt"));
+                    Assert.Equal(new[] { r.Number + "\t" + r.GetDisplayTime() + "\t" + r.GetDisplayEvent() }, File.ReadAllLines(Path.Combine(dir, "j.txt")));
                 }
                 finally
                 {
-                    File.Delete(dir + "\\j.txt");
                     Directory.Delete(dir, true);
                 }
                 Close(app, f);

@@ -295,6 +295,7 @@ namespace PelreNor.Tests
                 Assert.Equal(new[] { "+7900555", "*100#", "internet", "user1", "pass1" },
                     new[] { m.Sim1.NumberPhone, m.Sim1.USSDQueryBalansSim, m.Sim1.AccessPointName, m.Sim1.UserNameSIM, m.Sim1.PasswordSIM });
                 Assert.Equal(5000, m.Ethernet._UDPPort);
+                Assert.Equal(new[] { 10, 20 }, new[] { m.Sim1.IntervalTest, m.Ethernet.IntervalTest });
                 Assert.Equal(new[] { "Ethernet 10.0.0.5 1300", "GPRSSim1 pult.local 1301" },
                     StaticData.Pribor.Links.Select(l => l.Interfice + " " + l.Pcn.Address + " " + l.Pcn.Port));
             }

@@ -711,18 +711,18 @@ namespace PelreNor
                     case UsbPacket.EnTypePacket.Cmd_Get_Extend:
                         if (currentPacket.Data[0] == 0x35)
                         {
-                            this.BeginInvoke(new Action(() => { TimeInvoke(currentPacket.Data); }));
                             PacketOkDelete();
+                            this.BeginInvoke(new Action(() => { TimeInvoke(currentPacket.Data); }));
                         }
                         if (currentPacket.Data[0] == 0x92 && StaticData.Usb.LastSendPacket.Data[0] == 0x26)
                         {
-                            this.BeginInvoke(new Action(() => { InvokeLastPacketJournal(currentPacket.Data); }));
                             PacketOkDelete();
+                            this.BeginInvoke(new Action(() => { InvokeLastPacketJournal(currentPacket.Data); }));
                         }
                         if (currentPacket.Data[0] == 0x92 && StaticData.Usb.LastSendPacket.Data[0] == 0x15)
                         {
-                            this.BeginInvoke(new Action(() => { InvokePacketJournal(currentPacket.Data); }));
                             PacketOkDelete();
+                            this.BeginInvoke(new Action(() => { InvokePacketJournal(currentPacket.Data); }));
                         }
                         //-------------------Подтверждение ответ пакет событие по пропом--------------
                         if (currentPacket.Data[0] == 0x44)

@@ -741,25 +741,25 @@ namespace libObjects
                 bData[2] = (Byte)(bData[2] | 0x08);
             }
 
-            // These intervals are always written as zero, so values read from the device are not
-            // written back.
-            bData[3] =  0;      // Перемена канала обмена
-            bData[4] = 0;      // Интервал проверки канала GSM (вне испытаний)
-            bData[5] = 0;      // Интервал тестирования канала gprs sim1
-            bData[6] = 0;      // Интервал тестирования канала gprs sim2
-            bData[8] = 0;      // Интервал запроса баланса sim1
-            bData[9] = 0;      // Интервал запроса баланса sim2
+            // Each interval is written from the field that ConvertArrayToFieldKommGENoDB2 reads it into;
+            // the balance bytes count test intervals (the read multiplies them back).
+            bData[3] = (Byte)TimeSwitchSIM;      // Перемена канала обмена
+            bData[4] = (Byte)PeriodTestIpNoIzvech;      // Интервал проверки канала GSM (вне испытаний)
+            bData[5] = (Byte)Sim1.IntervalTest;      // Интервал тестирования канала gprs sim1
+            bData[6] = (Byte)Sim2.IntervalTest;      // Интервал тестирования канала gprs sim2
+            bData[8] = (Byte)(Sim1.IntervalTest == 0 ? 0 : Sim1.IntervalBalans / Sim1.IntervalTest);      // Интервал запроса баланса sim1
+            bData[9] = (Byte)(Sim2.IntervalTest == 0 ? 0 : Sim2.IntervalBalans / Sim2.IntervalTest);      // Интервал запроса баланса sim2
             Array.Copy(BitConverter.GetBytes(Ethernet._UDPPort), 0, bData, 10, 2);       // Порт собственного модема 
             Array.Copy(Ethernet.IPAddressLAN, 0, bData, 12, 4);
             Array.Copy(Ethernet.Gateway, 0, bData, 16, 4);
             Array.Copy(Ethernet.MaskNet, 0, bData, 20, 4);
-            bData[25] = 0;      // (приём): Для STM была разница между WiFi и Ethernet, сейчас все одинаковое
+            bData[25] = (Byte)Ethernet.IntervalTest;      // (приём): Для STM была разница между WiFi и Ethernet, сейчас все одинаковое
             Array.Copy(BitConverter.GetBytes(WiFi._UDPPort), 0, bData, 26, 2);         // Порт UDP
             Array.Copy(WiFi.IPAddressLAN, 0, bData, 28, 4);
             Array.Copy(WiFi.Gateway, 0, bData, 32, 4);
             Array.Copy(WiFi.MaskNet, 0, bData, 36, 4);
             
-            bData[24] = 0;          // t проверки канала WiFi
+            bData[24] = (Byte)WiFi.IntervalTest;          // t проверки канала WiFi
 
             UTF8Encoding utf8 = new UTF8Encoding();
             Byte[] mm = new Byte[13];

@@ -797,7 +797,7 @@ namespace PelreNor.DialogForm
                         _dt.Rows.Add(dR);
                     }
                 }
-                ExcelWork.ExportToCSV(path + "\\" + name + ".csv", _dt);
+                ExcelWork.ExportToCSV(Path.Combine(path, name + ".csv"), _dt);
                 MessageBox.Show("Журнал успешно сохранен.", StaticData.NameProgramm);
             }
             catch (Exception e)
@@ -825,7 +825,7 @@ namespace PelreNor.DialogForm
                     }
                 }
 
-                File.WriteAllLines(path + "\\" + name + ".txt", txt);
+                File.WriteAllLines(Path.Combine(path, name + ".txt"), txt);
                 MessageBox.Show("Журнал успешно сохранен.", StaticData.NameProgramm);
             }
             catch (Exception e)
