@@ -166,11 +166,8 @@ namespace Ixtario.Controls
                     // In mask mode CheckIP colours the field by itself, so its return value is
                     // ignored.
                     if (maska) CheckIP(maskedTextBox1.Text);
-                    else
-                    {
-                        if (CheckIP(maskedTextBox1.Text)) maskedTextBox1.ForeColor = SystemColors.WindowText;
-                        else maskedTextBox1.ForeColor = Color.Red;
-                    }
+                    // CheckIP leaves an empty octet red, so only a refused address is painted here.
+                    else if (!CheckIP(maskedTextBox1.Text)) maskedTextBox1.ForeColor = Color.Red;
                     maskedTextBox1.SelectionStart = 0;
                 }
                 else
@@ -300,8 +297,7 @@ namespace Ixtario.Controls
                 maskedTextBox1.Text = ParseIP(str);
                 if (maskedTextBox1.Text.Replace(",", ".") != "   .   .   .   ") maskedTextBox1.ForeColor = SystemColors.WindowText;
                 else maskedTextBox1.ForeColor = Color.Red;
-                if (CheckIP(maskedTextBox1.Text)) maskedTextBox1.ForeColor = SystemColors.WindowText;
-                else maskedTextBox1.ForeColor = Color.Red;
+                if (!CheckIP(maskedTextBox1.Text)) maskedTextBox1.ForeColor = Color.Red;
                 maskedTextBox1.SelectionStart = 0;
             }
             CheckValid();
@@ -429,7 +425,9 @@ namespace Ixtario.Controls
                 }
                 else
                 {
-                    // An empty octet makes the colour red but leaves the return value true.
+                    // An empty octet makes the colour red but leaves the return value true, so the
+                    // key handler lets an address be typed octet by octet; the callers that set a
+                    // whole address keep the red.
                     b = enumBitsOne.None;
                     maskedTextBox1.ForeColor = Color.Red;
                 }

@@ -2008,7 +2008,20 @@ namespace Ixtario.Controls
             {
                 if(LV.Tag == null)
                     return flValid;
-                ObjectFilter filter = (ObjectFilter)LV.Tag;
+                // The enum overloads of ListGUToListView keep a ValueFiltr in Tag (IDServer -1: any
+                // server). A unit passes it as in their switch, and the ObjectFilter checks stay off.
+                ValueFiltr vf = LV.Tag is ValueFiltr ? (ValueFiltr)LV.Tag : new ValueFiltr();
+                ObjectFilter filter = LV.Tag as ObjectFilter ?? new ObjectFilter(false);
+                flValid = (vf.IDServer == -1 || gu.IDCentralMonitoring == vf.IDServer) &&
+                    ((vf.filtr & enumFiltrGU.All) > 0 ||
+                    ((vf.filtr & enumFiltrGU.NewAlarm) > 0 && gu.StProcessing == enumStatusProcessing.NewAlarm) ||
+                    ((vf.filtr & enumFiltrGU.Processing) > 0 &&
+                    (gu.StProcessing == enumStatusProcessing.Processing || gu.StProcessing == enumStatusProcessing.NewAlarm)) ||
+                    ((vf.filtr & enumFiltrGU.Alarm) > 0 && gu.StExpression != enumStatusExpression.Normal) ||
+                    ((vf.filtr & enumFiltrGU.Malfunction) > 0 && gu.StDevice == enumStatusDevice.Malfunction) ||
+                    ((vf.filtr & enumFiltrGU.Disconnect) > 0 && gu.StConnect == enumStatusConnect.Disconnect) ||
+                    ((vf.filtr & enumFiltrGU.Static) > 0 && !gu.Mooved) ||
+                    ((vf.filtr & enumFiltrGU.Moove) > 0 && gu.Mooved));
                 if(filter.AllObjects)
                     flValid = true;
                 if(filter.Alarm && gu.StExpression == enumStatusExpression.Alarm)

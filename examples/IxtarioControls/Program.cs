@@ -92,7 +92,10 @@ namespace IxtarioControlsExample
             tip.SetToolTip(search, "Ищет адрес через геокодер\nи переносит карту к найденному месту", "Поиск");
 
             map.ObtainCoordinates += (s, p) => map.SetCentr(p, map.Zoom);
+            // The text changes before its validity is checked, so the label follows both.
             ipdns.IPDNSChanged += delegate { ShowStatus(); };
+            ipdns.ChangedValid += delegate { ShowStatus(); };
+            map.ChangeZoom += delegate { ShowStatus(); };
         }
 
         protected override void OnShown(EventArgs e)

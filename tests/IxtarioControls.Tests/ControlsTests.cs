@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
@@ -158,6 +159,32 @@ namespace IxtarioControls.Tests
         }
 
         [Fact]
+        public void UnitListFollowsItsFilterWhenAUnitGoesIntoAlarm()
+        {
+            using (MapsUC map = new MapsUC())
+            using (ListView list = new ListView())
+            {
+                GuardUnit goes = Unit(1, Moscow), stays = Unit(2, Moscow);
+                map.ListGU.Add(goes);
+                map.ListGU.Add(stays);
+                map.ListViewGU = list;
+                Func<GuardUnit[]> listed = () => list.Items.Cast<ListViewItem>().Select(i => (GuardUnit)i.Tag).OrderBy(g => g.NumObj).ToArray();
+
+                map.ListGUToListView(enumFiltrGU.All);
+                goes.StExpression = enumStatusExpression.Alarm;
+                stays.StAction = enumStatusAction.Activ;
+                Assert.Equal(new[] { goes, stays }, listed());
+
+                goes.StExpression = enumStatusExpression.Normal;
+                map.ListGUToListView(enumFiltrGU.Alarm);
+                Assert.Empty(listed());
+                goes.StExpression = enumStatusExpression.Alarm;
+                stays.StAction = enumStatusAction.Activ;
+                Assert.Equal(new[] { goes }, listed());
+            }
+        }
+
+        [Fact]
         public void IpdnsAcceptsAddressAndHostAndRefusesBadAddress()
         {
             using (IPDNS box = new IPDNS())
@@ -168,10 +195,20 @@ namespace IxtarioControls.Tests
                 // Unicast only: a first octet above 223 is refused.
                 box.Text = "230.1.1.10";
                 Assert.False(box.Valid);
+                // Each leaves the field empty, which is no address.
+                foreach (string bad in new[] { "", "abc", "300.1.1.1" })
+                {
+                    box.Text = "192.168.1.10";
+                    box.Text = bad;
+                    Assert.False(box.Valid, bad);
+                }
                 box.SetView(enumViewIpDns.DNS);
                 box.Text = "server-01.local";
                 Assert.True(box.Valid);
                 Assert.Equal("server-01.local", box.Text);
+                box.Text = "300.1.1.1";
+                box.SetView(enumViewIpDns.IP);
+                Assert.False(box.Valid);
             }
         }
 
