@@ -2004,14 +2004,11 @@ namespace Ixtario.Controls
             bool flValid = false;
             if(editMode)
                 flValid = true;
-            else
+            else if(LV.Tag is ValueFiltr)
             {
-                if(LV.Tag == null)
-                    return flValid;
                 // The enum overloads of ListGUToListView keep a ValueFiltr in Tag (IDServer -1: any
-                // server). A unit passes it as in their switch, and the ObjectFilter checks stay off.
-                ValueFiltr vf = LV.Tag is ValueFiltr ? (ValueFiltr)LV.Tag : new ValueFiltr();
-                ObjectFilter filter = LV.Tag as ObjectFilter ?? new ObjectFilter(false);
+                // server). A unit passes it as in their switch.
+                ValueFiltr vf = (ValueFiltr)LV.Tag;
                 flValid = (vf.IDServer == -1 || gu.IDCentralMonitoring == vf.IDServer) &&
                     ((vf.filtr & enumFiltrGU.All) > 0 ||
                     ((vf.filtr & enumFiltrGU.NewAlarm) > 0 && gu.StProcessing == enumStatusProcessing.NewAlarm) ||
@@ -2022,6 +2019,12 @@ namespace Ixtario.Controls
                     ((vf.filtr & enumFiltrGU.Disconnect) > 0 && gu.StConnect == enumStatusConnect.Disconnect) ||
                     ((vf.filtr & enumFiltrGU.Static) > 0 && !gu.Mooved) ||
                     ((vf.filtr & enumFiltrGU.Moove) > 0 && gu.Mooved));
+            }
+            else
+            {
+                if(LV.Tag == null)
+                    return flValid;
+                ObjectFilter filter = (ObjectFilter)LV.Tag;
                 if(filter.AllObjects)
                     flValid = true;
                 if(filter.Alarm && gu.StExpression == enumStatusExpression.Alarm)
