@@ -534,8 +534,22 @@ namespace Ixtario.Controls
                     if(listViewExt.Tag != null)
                     {
                         listViewExt.Items.Clear();
-                        ObjectFilter ofilter = (ObjectFilter)listViewExt.Tag;
-                        ListGUToListView(ofilter);
+                        if(listViewExt.Tag is ValueFiltr)
+                        {
+                            // The enum overloads return early on the filter already in Tag, so it
+                            // is cleared first and the list is refilled under the same filter.
+                            ValueFiltr vfilter = (ValueFiltr)listViewExt.Tag;
+                            listViewExt.Tag = null;
+                            if(vfilter.IDServer == -1)
+                                ListGUToListView(vfilter.filtr);
+                            else
+                                ListGUToListView(vfilter.IDServer, vfilter.filtr);
+                        }
+                        else
+                        {
+                            ObjectFilter ofilter = (ObjectFilter)listViewExt.Tag;
+                            ListGUToListView(ofilter);
+                        }
                     }
                 }
             }
@@ -795,7 +809,7 @@ namespace Ixtario.Controls
                 Ofilter.filtr = filtr;
                 // The filter last applied is kept in Tag. The same server and filter again returns
                 // without rebuilding the list.
-                if(listViewExt.Tag != null)
+                if(listViewExt.Tag is ValueFiltr)
                 {
                     ValueFiltr toFilter = (ValueFiltr)listViewExt.Tag;
                     if(toFilter.IDServer == Ofilter.IDServer && toFilter.filtr == Ofilter.filtr)
@@ -923,7 +937,7 @@ namespace Ixtario.Controls
                 // with like.
                 Ofilter.IDServer = -1;
                 Ofilter.filtr = filtr;
-                if(listViewExt.Tag != null)
+                if(listViewExt.Tag is ValueFiltr)
                 {
                     ValueFiltr toFilter = (ValueFiltr)listViewExt.Tag;
                     if(toFilter.IDServer == Ofilter.IDServer && toFilter.filtr == Ofilter.filtr)

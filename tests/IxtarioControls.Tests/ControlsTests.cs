@@ -170,7 +170,10 @@ namespace IxtarioControls.Tests
                 map.ListViewGU = list;
                 Func<GuardUnit[]> listed = () => list.Items.Cast<ListViewItem>().Select(i => (GuardUnit)i.Tag).OrderBy(g => g.NumObj).ToArray();
 
+                map.ListGUToListView(new ObjectFilter(alarm: true));
+                Assert.Empty(listed());
                 map.ListGUToListView(enumFiltrGU.All);
+                Assert.Equal(new[] { goes, stays }, listed());
                 goes.StExpression = enumStatusExpression.Alarm;
                 stays.StAction = enumStatusAction.Activ;
                 Assert.Equal(new[] { goes, stays }, listed());
@@ -180,6 +183,9 @@ namespace IxtarioControls.Tests
                 Assert.Empty(listed());
                 goes.StExpression = enumStatusExpression.Alarm;
                 stays.StAction = enumStatusAction.Activ;
+                Assert.Equal(new[] { goes }, listed());
+                // New colours refill the list under the enum filter it holds.
+                map.ColorsGU = map.ColorsGU;
                 Assert.Equal(new[] { goes }, listed());
             }
         }
