@@ -50,9 +50,9 @@ namespace UsbHidSYRETIA
 
                 byte[] arrAddress = BitConverter.GetBytes(i * lengthDataPacketWrite);
                 Array.Copy(arrAddress, 0, temp, 0, arrAddress.Length);
-                // Copies a full 56 bytes for every packet, so data must hold countPacket * 56
-                // bytes (2072 with the defaults), not just countByteData, or Array.Copy throws.
-                Array.Copy(data, i * lengthDataPacketWrite, temp, arrAddress.Length, lengthDataPacketWrite);
+                // Copies up to 56 bytes per packet; the last packet takes what remains of data
+                // and the rest of temp stays zero.
+                Array.Copy(data, i * lengthDataPacketWrite, temp, arrAddress.Length, Math.Min(lengthDataPacketWrite, data.Length - i * lengthDataPacketWrite));
                 yield return new UsbPacket(UsbPacket.EnTypePacket.ConfigSet, temp);
             }
         }
