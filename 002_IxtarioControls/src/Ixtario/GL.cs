@@ -138,31 +138,29 @@ namespace Ixtario
         // метод перекодирует строку в ASCII встроенными методами .NET
         public static Byte[] ToAsciiArray(string str)
         {
-            System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
             // The byte array is sized from the original string, so the loop below writes exactly
-            // one byte per character.
-            Byte[] bytes = ascii.GetBytes(str);
+            // one byte per UTF-16 char.
+            Byte[] bytes = new Byte[str.Length];
             // предварительная обработка символа Е
             str = str.Replace("Ё", "Е");
             str = str.Replace("ё", "е");
             for (int i = 0; i < str.Length; i++)
             {
 
-                // With a surrogate pair, ConvertToUtf32 reads two chars at one index while i still
-                // advances by one.
-                int bb = Char.ConvertToUtf32(str, i);
+                // Each UTF-16 char is read on its own, so a surrogate pair gives two bytes.
+                int bb = str[i];
                 // Cyrillic code points minus 0x350 land in 0xB1..0x101; 0x0410 (А) becomes 0xC0.
                 // Values above 0xFF wrap in the byte cast.
                 if (bb >= 0x0401 && bb <= 0x0451)
                 {
                     // подставляем ASCII код
-                    bytes[i] = (byte)(Char.ConvertToUtf32(str, i) - 0x0350);
+                    bytes[i] = (byte)(bb - 0x0350);
                 }
 
                 else
                 {
                     // Other characters keep only their low byte.
-                    bytes[i] = (byte)(Char.ConvertToUtf32(str, i));
+                    bytes[i] = (byte)bb;
                 }
 
             }
