@@ -1361,9 +1361,8 @@ namespace Ixtario.Controls
                 mp.X = Convert.ToDouble(str2[0]);
                 mp.Y = Convert.ToDouble(str2[1]);
                 mp.Zoom = Convert.ToInt32(str2[2]);
-                // Undoes the bottom-up row flip from GetURL, using the control's current zoom
-                // rather than the parsed one.
-                mp.Y = Convert.ToInt32(Math.Pow(2, zoom) - (mp.Y)) - 1;
+                // Undoes the bottom-up row flip from GetURL, using the zoom parsed from the URL.
+                mp.Y = Convert.ToInt32(Math.Pow(2, mp.Zoom) - (mp.Y)) - 1;
             }
             else if (urlS.Contains("google.com"))
             {
@@ -1627,6 +1626,7 @@ namespace Ixtario.Controls
                         Image newImage = new Bitmap(src);
                         if (newImage != null)
                             g.DrawImage(newImage, -topLeftCorner.X + p.X * TileSize.Width, -topLeftCorner.Y + p.Y * TileSize.Height, TileSize.Width, TileSize.Height);
+                        newImage.Dispose();
                     }
                 }
             }
@@ -1684,6 +1684,11 @@ namespace Ixtario.Controls
             tmrRefreshTraffic.Enabled = false;
             
             // fileINI is only set once PathCache has pointed at an existing folder.
+            if (fileINI == null)
+            {
+                base.OnHandleDestroyed(e);
+                return;
+            }
             IniFile ini = new IniFile(fileINI);
             
             // Запись координат в файл
