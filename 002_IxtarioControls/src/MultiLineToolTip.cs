@@ -122,6 +122,7 @@ namespace Ixtario.Controls
         {
             // Remove the control from list
             ToolTipControls.RemoveAll(theControl => theControl.Control.Equals(control));
+            base.SetToolTip(control, null);
         }
         public ToolTipControl GetToolTip(Control control)
         {
@@ -309,8 +310,7 @@ namespace Ixtario.Controls
                         var iW = (int)sD.Width + 10;
                         var iH = (int)sD.Height;
                         // tSize is set only here. OnDraw sizes its description rectangle from
-                        // tSize, so with MaxWidth set or AutoSize off it keeps the value from an
-                        // earlier popup, or (0, 0).
+                        // the bounds of the tooltip being drawn.
                         tSize = new System.Drawing.Size(iW + 10, iH + (int)sT.Height);
                         tSize.Height += TitleFont.Height + 10;
                         e.ToolTipSize = tSize;
@@ -327,7 +327,7 @@ namespace Ixtario.Controls
 			// The description starts below the title: one title-font line height plus 10 pixels.
 			var rect = new RectangleF(
 				new PointF(8, TitleFont.Height + 10),
-				(SizeF)new Size(tSize.Width - 8, tSize.Height));
+				(SizeF)new Size(e.Bounds.Width - 8, e.Bounds.Height));
 			// With MaxWidth set, text wraps inside rect. Otherwise it is drawn from a point, with
 			// no wrapping or clipping.
 			if (MaxWidth != 0) 
