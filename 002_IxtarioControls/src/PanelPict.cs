@@ -634,7 +634,7 @@ namespace Ixtario.Controls
 
         private void FindGUfromMouse(MouseEventArgs e)
         {
-            if (lGU.Count > 0  && mcountGUinRow > 0)
+            if (lGU.Count > 0  && mcountGUinRow > 0 && W + distance > 0 && H + distance > 0)
             {
                 // rgu is the 1-based column and cgu the 1-based row. Clicking in the gap between
                 // tiles gives a neighbouring index, which the rectangle test below rejects.
@@ -848,7 +848,7 @@ namespace Ixtario.Controls
                                 gu.CurrentBorderColor = Color.Black;
                         }
                         Pen z = new Pen(gu.CurrentBorderColor, borderWidthGU);
-                        CreateGraphics().DrawRectangle(z, a, b, W, H);
+                        using (Graphics g = CreateGraphics()) g.DrawRectangle(z, a, b, W, H);
                         z.Dispose();z = null;
                     }
                 }
