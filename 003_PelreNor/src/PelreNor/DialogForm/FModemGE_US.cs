@@ -123,7 +123,7 @@ namespace PelreNor.DialogForm
                 }
                 txtPortWiFi.Text = modem.WiFi._UDPPort.ToString();
                 txtTestIntervalWiFi.Text = modem.WiFi.IntervalTest.ToString();
-                txtWIFIPassword.Text = modem.PassPointNameWiFi;
+                txtWIFIPassword.Text = modem.PassOwnPointNameWiFi;
                 txtSSID.Text = modem.AccessPointNameWiFi;
             }
             // The rule table is drawn after all four interface checkboxes are set, because the
