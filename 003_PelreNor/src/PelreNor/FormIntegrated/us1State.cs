@@ -134,6 +134,8 @@ namespace PelreNor.FormIntegrated
         StateZone currentStateZone  = null;
         private void lbAllDevice_Click(object sender, EventArgs e)
         {
+            if (statePribor == null)
+                return;
             DrawDevice(currentStateZone, true);
         }
 
