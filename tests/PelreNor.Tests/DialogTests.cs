@@ -141,6 +141,13 @@ namespace PelreNor.Tests
                 Assert.Equal("Поставлен на охрану", info(1).Text);
                 Assert.Equal("Снят с охраны, Тревога", info(2).Text);
                 Assert.Equal("АБ: Нет", All(f).OfType<Label>().Single(l => l.Name == "labAB").Text);
+
+                // the battery back, at 9.5 V: two digits
+                st[16] = 0x20;
+                st[23] = 95;
+                st.CopyTo(p.DataPriborSett, 0x1900);
+                f.DrawForm();
+                Assert.Equal("АБ: 9,5В.", All(f).OfType<Label>().Single(l => l.Name == "labAB").Text);
             }
             finally
             {

@@ -64,11 +64,11 @@ namespace PelreNor.FormIntegrated
                 {
                     voltage = "0," + voltage;
                 }
-                if(voltage.Length == 2)
+                else if(voltage.Length == 2)
                 {
                     voltage = voltage[0] + "," + voltage[1];
                 }
-                if (voltage.Length == 3)
+                else if (voltage.Length == 3)
                 {
                     voltage = voltage[0] + "" + voltage[1] + "," + voltage[2];
                 }
