@@ -17,7 +17,12 @@ namespace PelreNor.FormIntegrated {
 
         public void DrawTable() {
             //сначала чистим всё
+            Control[] oldControls = new Control[this.Controls.Count];
+            this.Controls.CopyTo(oldControls, 0);
             this.Controls.Clear();
+            foreach (Control c in oldControls) {
+                if (c is HeaderTableZone || c is usZone) c.Dispose();
+            }
 
             // рисуем заговок
             HeaderTableZone htz = new HeaderTableZone();
