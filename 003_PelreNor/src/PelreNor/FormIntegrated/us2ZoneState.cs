@@ -675,15 +675,15 @@ namespace PelreNor.FormIntegrated
 
         #region [Обработка выходов]
         /// <summary>
-        /// One handler serves all four relay boxes, so every change writes all four modes back. A
-        /// box with no selection (index -1) is skipped.
+        /// One handler serves all four relay boxes; each change writes back only the mode of the box
+        /// that raised it. A box with no selection (index -1) is skipped.
         /// </summary>
         private void cbRele_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbRele1.SelectedIndex >= 0) StaticData.Pribor.Pcn1mode = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele1.Items[cbRele1.SelectedIndex]).Value;
-            if (cbRele2.SelectedIndex >= 0) StaticData.Pribor.Pcn2mode = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele2.Items[cbRele2.SelectedIndex]).Value;
-            if (cbRele3.SelectedIndex >= 0) StaticData.Pribor.Pcn3 = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele3.Items[cbRele3.SelectedIndex]).Value;
-            if (cbRele4.SelectedIndex >= 0) StaticData.Pribor.OPV = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele4.Items[cbRele4.SelectedIndex]).Value;
+            if (sender == cbRele1 && cbRele1.SelectedIndex >= 0) StaticData.Pribor.Pcn1mode = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele1.Items[cbRele1.SelectedIndex]).Value;
+            if (sender == cbRele2 && cbRele2.SelectedIndex >= 0) StaticData.Pribor.Pcn2mode = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele2.Items[cbRele2.SelectedIndex]).Value;
+            if (sender == cbRele3 && cbRele3.SelectedIndex >= 0) StaticData.Pribor.Pcn3 = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele3.Items[cbRele3.SelectedIndex]).Value;
+            if (sender == cbRele4 && cbRele4.SelectedIndex >= 0) StaticData.Pribor.OPV = ((LibrarySYRETIA.Classes.ExtensionClassis.NV)cbRele4.Items[cbRele4.SelectedIndex]).Value;
         }
         private void chbFault220_CheckedChanged(object sender, EventArgs e)
         {
