@@ -246,7 +246,7 @@ namespace PelreNor.FormIntegrated
 
             // переносим
             MoveZone(idItem, 
-                ((us2ZoneState)Parent.Parent.Parent).ZoneSource,
+                ((us2ZoneState)Parent.Parent.Parent.Parent.Parent).ZoneSource,
                 ((usZoneBlock)((usItem)sender).Parent.Parent.Parent).zone.NummLine);
         }
 
