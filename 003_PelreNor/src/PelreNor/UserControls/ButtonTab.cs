@@ -107,6 +107,9 @@ namespace PelreNor.UserControls
             panelIcon.Name = "panelIcon";
             panelIcon.Size = new Size(50, 50);
             panelIcon.TabIndex = 1;
+            panelIcon.Click += imgPanel_Click;
+            panelIcon.MouseEnter += imgPanel_MouseEnter;
+            panelIcon.MouseLeave += imgPanel_MouseLeave;
             labName.AutoSize = true;
             labName.BackColor = SystemColors.ButtonFace;
             labName.Font = new Font("Times New Roman", 15.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
