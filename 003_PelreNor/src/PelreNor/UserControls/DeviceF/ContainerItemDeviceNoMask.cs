@@ -254,11 +254,12 @@ namespace PelreNor.UserControls.DeviceF
             {
                 if (item is ItemDeviceNoMask  && item.Visible == true)
                 {
+                    int deviceZone = ((ItemDeviceNoMask)item).CurrentDevice.NumberZone();
                     ((ItemDeviceNoMask)item).CurrentDevice.Delete();
                     sentArray = NumberZoneToMaskArray(sentArray, ((ItemDeviceNoMask)item).CurrentDevice.Number); // заносим в маску порядковый номер устройства
                     // This runs after this device's Delete, so the zone reset fires once its last
                     // device in this pass is gone.
-                    SetParammZoneDefault(((ItemDeviceNoMask)item).CurrentDevice.NumberZone());
+                    SetParammZoneDefault(deviceZone);
 
 
                 }
