@@ -184,7 +184,7 @@ namespace PelreNor.UserControls.DeviceList
 
         // получение списка контролов видимых 
         internal List<UsItemDeviceList> GetVisibleItems() {
-            return this.Controls.OfType<UsItemDeviceList>().Where(x => x.Select == true).ToList();
+            return this.Controls.OfType<UsItemDeviceList>().Where(x => x.VisibleHide == false).ToList();
         }
 
         // обновление всех элементов - по флагу isNew
@@ -338,6 +338,7 @@ namespace PelreNor.UserControls.DeviceList
                 if(ArrayOperation.CompareTwoArray(itemDevice.CurrentDevice.SerNumber, serialNumber)) {
                     // установка видимости элемента
                     itemDevice.VisibleHide = false;
+                    itemDevice.ReDrawItem();
                     // выбранный контрол
                     item = itemDevice;
                 }
