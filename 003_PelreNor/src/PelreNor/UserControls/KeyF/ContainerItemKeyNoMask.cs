@@ -106,10 +106,10 @@ namespace PelreNor.UserControls.KeyF
           itemKey.ApplyItem += Item_ApplyItem;
           itemKey.DelNoKeyItem += Item_DelNoKeyItem;
           Controls.Add(itemKey);
-          // Cards of deleted keys are shown here; FilterToZone(-1) hides them instead.
+          // Cards of deleted keys are hidden here, as FilterToZone(-1) does.
           if (this.keys[i].IsDelete())
           {
-            itemKey.ShowThis();
+            itemKey.HideThis();
           }
         }
 
@@ -214,7 +214,7 @@ namespace PelreNor.UserControls.KeyF
     }
 
     /// <summary>
-    /// Marks the key deleted, hides its card and selects every card after it in control order.
+    /// Marks the key deleted, hides its card and selects the card after it in control order.
     /// </summary>
     private void DeleteKey(Key key)
     {
@@ -225,19 +225,17 @@ namespace PelreNor.UserControls.KeyF
         if (control is ItemKeyNoMask)
         {
           ItemKeyNoMask item = control as ItemKeyNoMask;
+          // Only the card following the deleted one is selected.
+          if (flag == true)
+          {
+            item.ActivationSelect();
+            break;
+          }
+
           if (item.CurrentKey.NumberKey == key.NumberKey)
           {
             item.HideThis();
             flag = true;
-          }
-
-
-          // flag stays set, so each card following the deleted one is selected, not just the next
-          // one.
-          if (flag == true)
-          {
-            item.ActivationSelect();
-
           }
         }
       }
