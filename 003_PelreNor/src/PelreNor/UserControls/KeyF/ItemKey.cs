@@ -130,7 +130,7 @@ namespace PelreNor.UserControls.KeyF
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if ((DateTime.Now.Millisecond%1000)==1)
+            if (BackColor != SystemColors.ActiveCaption)
             {
                 BackColor = SystemColors.ActiveCaption;
             }else{
