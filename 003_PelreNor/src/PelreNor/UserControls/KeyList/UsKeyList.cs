@@ -64,7 +64,9 @@ namespace PelreNor.UserControls.KeyList
       {
         if (Controls[i] is UsItemKeyList)
         {
-          Controls.Remove(Controls[i]);
+          Control card = Controls[i];
+          Controls.Remove(card);
+          card.Dispose();
         }
       }
 
@@ -436,6 +438,7 @@ namespace PelreNor.UserControls.KeyList
         if (LibrarySYRETIA.Classes.ArrayOperation.CompareTwoArray(item.CurrentKey.SerNumber, Identificator) == true)
         {
           item.VisibleHide = false;
+          item.ReDrawItem();
           itemSelect = item;
         }
 
