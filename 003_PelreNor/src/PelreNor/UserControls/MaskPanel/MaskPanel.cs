@@ -215,9 +215,9 @@ namespace PelreNor.UserControls.MaskPanel
 
                 columnIndex = 0;
 
-                // The alert-zone state is always read from flat bit 12 (byte 1, bit 4), whatever
-                // CountItems is.
-                ByteBite By = CalculateByte(12);
+                // The alert-zone state is read from flat bit CountItems, the same bit that
+                // GetMask writes it to.
+                ByteBite By = CalculateByte(CountItems);
                 var value = libObjects.Func.getIntFromByte(Mask[By.Byte], By.Bite);
 
                 var item = new MaskPanelItem("Зона оповещения", WidthItems);
