@@ -66,6 +66,8 @@ namespace PelreNor.UserControls.PanelZone
             ListZone = listZone;
             if (ListZone == null)
                 return;
+            foreach (UsPanelZoneItem oldItem in Controls.OfType<UsPanelZoneItem>().ToList())
+                oldItem.Dispose();
             Controls.Clear();
             // A 50-zone device uses a 10 x 5 grid and any other count a 6 x 4 grid; startX and
             // startY centre that grid in the control.
