@@ -68,6 +68,7 @@ namespace PelreNor.UserControls.TableRulesModem
 
         public void ChangeMaskInterfice(bool[] maskInterfice)
         {
+            this.maskInterfice = maskInterfice;
             foreach (Control control in panelContent.Controls)
                 if (control is ItemRule) (control as ItemRule).ChangeMaskInterfice(maskInterfice);
         }
