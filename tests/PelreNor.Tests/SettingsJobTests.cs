@@ -194,6 +194,26 @@ namespace PelreNor.Tests
             }
         }
 
+        [Fact]
+        public void CommunicatorModeTheScreenDoesNotOfferIsSavedAsAutonomous()
+        {
+            using (var app = new ProgramUnderTest())
+            {
+                // the panel is given a monitoring protocol the screen has no item for; the screen
+                // drawn after the write warns that it resets it
+                app.Ui(() => ((ModemV6Lav)StaticData.Pribor.Modems[0]).TypeSettingModem = libObjects.Modem.EnTypeSettingModem.SurgardGorisont);
+                app.Click("btWrite");
+                Assert.Contains("успешно", app.Answer(DialogResult.OK, 120000));
+                Assert.Contains("сброшены на автономный режим", app.Answer(DialogResult.OK));
+
+                Press(app, "contentBlockModem", "btMoveDevice");
+                Press(app, "contentBlockModem", "btOk");
+                Assert.Equal(libObjects.Modem.EnTypeSettingModem.NoPulu, ((ModemV6Lav)StaticData.Pribor.Modems[0]).TypeSettingModem);
+                var mode = Get<ComboBox>(app, "usModem1", "cbTypePCN");
+                Assert.Equal("Только автономная работа", app.Ui(() => mode.Text));
+            }
+        }
+
         // The extra settings dialog, opened from the communicator block in edit mode: its button
         // shows with a monitoring station mode; that change and the channels ticked are saved first.
         // A dialog a failed check leaves open is closed, so the program can close.

@@ -372,6 +372,7 @@ namespace PelreNor.UserControls
             {
                 MessageBox.Show("Настройки модема в приборе не поддерживаются данным конфигуратором. Настройки будут сброшены на автономный режим работы.");
                 this.Modem.SetSettingAutonomus();
+                this.cbTypePCN.SelectedIndex = 0;
             }
             this.chbSim1.Checked = Convert.ToBoolean(this.Modem.Sim1.Enabled);
             this.chbSim2.Checked = Convert.ToBoolean(this.Modem.Sim2.Enabled);
@@ -424,12 +425,16 @@ namespace PelreNor.UserControls
             if (StaticData.Pribor.PCNs[0].IsIp)
             {
                 this.rbIP.Checked = true;
+                this.ipAddressControl1.Visible = true;
+                this.tbPCN.Visible = false;
                 this.ipAddressControl1.Text = StaticData.Pribor.PCNs[0].Address;
                 this.ipAddressControl1.BringToFront();
             }
             else
             {
                 this.rbDNS.Checked = true;
+                this.ipAddressControl1.Visible = false;
+                this.tbPCN.Visible = true;
                 this.tbPCN.Text = StaticData.Pribor.PCNs[0].Address;
                 this.tbPCN.BringToFront();
             }
