@@ -179,9 +179,8 @@ namespace PelreNor.UserControls
                         StaticData.Pribor.Zones[_indexZone].Mode == 3)
                     {
                         var attr = StaticData.Pribor.Zones[_indexZone].DelSet;
-                        // "Закрытая дверь" and "96 сек" both have Value 3. getSelectValue returns
-                        // the first match, so DelSet = 3 displays as "Закрытая дверь".
-                        listValue.Add(new NV("Закрытая дверь", 3, attr));
+                        // Each option has its own Value, so getSelectValue finds at most one match.
+                        listValue.Add(new NV("Закрытая дверь", 0, attr));
                         listValue.Add(new NV("32 сек", 1, attr));
                         listValue.Add(new NV("64 сек", 2, attr));
                         listValue.Add(new NV("96 сек", 3, attr));
