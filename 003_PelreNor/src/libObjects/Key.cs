@@ -295,7 +295,7 @@ namespace libObjects
         /// </summary>
         public bool IsZoneToKey(byte[] mask)
         {
-            for (int i = 0; i < mask.Length; i++)
+            for (int i = 0; i < mask.Length * 8; i++)
             {
                 int numArr = i / 8;
                 int numBit = i - (numArr * 8);
