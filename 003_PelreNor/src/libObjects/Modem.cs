@@ -127,6 +127,9 @@ namespace libObjects
                 return;
             }
 
+            IsUse = true;
+            EmergencyChannel = Convert.ToBoolean(LibrarySYRETIA.Classes.BitOperation.GetValueFromByte(data[0], 0, 1));
+            TextView = Convert.ToBoolean(LibrarySYRETIA.Classes.BitOperation.GetValueFromByte(data[0], 1, 1));
             Fire = Convert.ToBoolean(LibrarySYRETIA.Classes.BitOperation.GetValueFromByte(data[0], 2, 1));
             Fault = Convert.ToBoolean(LibrarySYRETIA.Classes.BitOperation.GetValueFromByte(data[0], 3, 1));
             Post = Convert.ToBoolean(LibrarySYRETIA.Classes.BitOperation.GetValueFromByte(data[0], 4, 1));
