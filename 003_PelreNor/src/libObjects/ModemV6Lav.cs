@@ -215,7 +215,7 @@ namespace libObjects
                         {                                       // Email   
                             k = 0;
                             k = 1;
-                            while (k < b[j] - 2)
+                            while (k <= b[j] - 2)
                             {
                                 s = s + Convert.ToChar(b[j + k]).ToString();
                                 k++;
@@ -223,7 +223,7 @@ namespace libObjects
                             pribor._arrPhonePCN.Add(new itemPhone(pribor._arrPhonePCN.Count, pribor._arrPhonePCN.Count, s, s, UDPPortRemout, ""));
                             // E-mail records hold the length, text and a 2-byte port; the text
                             // loop stops 2 bytes before the length value.
-                            j = j + k + 3;
+                            j = j + k + 2;
                         }
                     }
                 }
@@ -235,8 +235,8 @@ namespace libObjects
             j++;
 
             pribor._arrRuleDial.Clear();
-            // Rules are matched to phones by position, so a rule is kept only if a phone exists at
-            // the same index, yet 3 bytes are always skipped.
+            // Rules are matched to phones by the line index in their first byte, so a rule is kept
+            // only if a phone exists at that index, yet 3 bytes are always skipped.
             for (k = 0; k < num; k++)
             {
                 if ((b[j] == 0x01) && (b[j + 1] == 0x00))       // Удаленный телефон
@@ -245,10 +245,10 @@ namespace libObjects
                 }
                 else
                 {
-                    if (pribor._arrPhonePCN.Count > k)
+                    if (pribor._arrPhonePCN.Count > b[j])
                     {
-                        ruleDial rl = new ruleDial(pribor._arrPhonePCN[k]._nummPhone, b[j], b[j + 1], b[j + 2]
-                            , pribor._arrPhonePCN[k]._kodPhone, 0, "", pribor._arrPhonePCN[k]._nummPhone);
+                        ruleDial rl = new ruleDial(pribor._arrPhonePCN[b[j]]._nummPhone, b[j], b[j + 1], b[j + 2]
+                            , pribor._arrPhonePCN[b[j]]._kodPhone, 0, "", pribor._arrPhonePCN[b[j]]._nummPhone);
                                                                                              
                         // The first rule byte is the phone's line index; its port is copied only
                         // when that index is in range.
@@ -414,9 +414,10 @@ namespace libObjects
             }
 
             //Правила набора
-            int rowCountRuleCall = pribor._arrRuleDial.Count;
-            // The stored count is the number of rules, but only rules whose phone and port are
-            // both found write their 3 bytes.
+            int rowCountRuleCall = 0;
+            // The stored count is the number of rules whose phone and port are both found, as
+            // only those write their 3 bytes.
+            int indexCountRule = index;
             bt[index] = (Byte)rowCountRuleCall;                 // Количество правил
             index++;
             foreach (ruleDial rd in pribor._arrRuleDial)
@@ -430,8 +431,10 @@ namespace libObjects
                     bt[index + 1] = (Byte)rd._typeInterfice;            // Способ оповещения
                     bt[index + 2] = (Byte)Convert.ToInt32(rd._timeSet.ToString());                // Время уст. реле
                     index += 3;
+                    rowCountRuleCall++;
                 }
             }
+            bt[indexCountRule] = (Byte)rowCountRuleCall;
 
             index = Func.WriteTextToArrayA(bt, Sim1.NumberPhone, index);     // Символьные номера телефонов симкарты
             index = Func.WriteTextToArrayA(bt, Sim2.NumberPhone, index);     // Символьные номера телефонов симкарты
