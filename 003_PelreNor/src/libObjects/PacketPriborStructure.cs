@@ -18,7 +18,7 @@ namespace libObjects
         {
             LengthPacket = packet.Length;
             CMD = packet[1];
-            LengthData = LengthPacket - 4;
+            LengthData = LengthPacket - 6;
             // BitConverter uses machine byte order, little-endian on Windows.
             Address = BitConverter.ToInt16(packet,4);
             Data = new byte[LengthData];
