@@ -229,7 +229,7 @@ namespace libObjects
         /// </summary>
         public bool IsZoneToDevice(byte[] mask)
         {
-            for(int i = 0; i < mask.Length; i++)            
+            for(int i = 0; i < mask.Length * 8; i++)            
             {
                 int numArr = i / 8;
                 int numBit = i - (numArr * 8);
