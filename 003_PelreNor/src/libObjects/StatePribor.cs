@@ -551,7 +551,7 @@ namespace libObjects
 
         /// <summary>
         /// Needs at least 151 bytes: channel states are at 3-10, the serial number at 15-18,
-        /// operator names at 19 and 23, signal levels at 145-146 and balances at 147-150.
+        /// operator names at 19 and 82, signal levels at 145-146 and balances at 147-150.
         /// </summary>
         public void ParseData()
         {
@@ -580,10 +580,10 @@ namespace libObjects
 
             Array.Copy(data, 15, SerNum, 0, 4);
 
-            // The two 63-byte name reads start only 4 bytes apart, so they overlap. Each one stops
-            // at its first NUL, which keeps the first name from running into the second.
+            // The two 63-byte name fields sit back to back, at 19 and 82. Each one stops
+            // at its first NUL.
             NameOperatorAndTDWiFi = GetStringFromArr(data, 19, 0x3F);
-            NameOperator2 = GetStringFromArr(data, 23, 0x3F);
+            NameOperator2 = GetStringFromArr(data, 82, 0x3F);
 
             SignalGSM1AndWiFi = data[145];
             SignalGSM2 = data[146];
