@@ -299,10 +299,8 @@ namespace libObjects
           
             if (str == null) str = "";
 
-            ASCIIEncoding enc = new ASCIIEncoding();
-            // The array has one byte per char, and every char is then rewritten, so the ASCII
-            // encoder only sets the length.
-            byte[] ascii = enc.GetBytes(str);
+            // One byte per UTF-16 char; every char is then rewritten.
+            byte[] ascii = new byte[str.Length];
 
             // Ё and ё are outside the range mapped below, so they are written as Е and е.
             str = str.Replace("Ё", "Е");
@@ -312,12 +310,13 @@ namespace libObjects
             
            for (int i = 0; ((i < str.Length));i++ )
            {                
-                int codA = char.ConvertToUtf32(str, i);
+                // Each char is read on its own, so a surrogate pair gives two bytes.
+                int codA = str[i];
 
                 if (codA >= 0x0401 && codA <= 0x451)
-                    ascii[i] = (byte)(char.ConvertToUtf32(str, i) - 0x350);
+                    ascii[i] = (byte)(codA - 0x350);
                 else
-                    ascii[i] = (byte)(char.ConvertToUtf32(str, i));              
+                    ascii[i] = (byte)codA;              
            }
            
             return ascii;
