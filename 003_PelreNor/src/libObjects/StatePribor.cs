@@ -285,7 +285,7 @@ namespace libObjects
         public bool BatteryDead1 { get; set; }
         public bool BatteryDead2 { get; set; }
         public bool Dusting { get; set; }
-        public bool IsConnected { get; set; }
+        public bool LinkLost { get; set; }
         public bool BodyOpen { get; set; }
         public bool ActionEvent { get; set; }
         public bool Alarm { get; set; }
@@ -317,7 +317,7 @@ namespace libObjects
             BatteryDead2 = bit.Get(5);
             Dusting = bit.Get(6);
             FaultRR = bit.Get(7);
-            IsConnected = bit.Get(8);
+            LinkLost = bit.Get(8);
             BodyOpen = bit.Get(9);
             ActionEvent = bit.Get(10);
             Attention = bit.Get(11);
@@ -384,7 +384,7 @@ namespace libObjects
         public bool BatteryDead1 { get; set; }
         public bool BatteryDead2 { get; set; }
         public bool Dusting { get; set; }
-        public bool IsConnected { get; set; }
+        public bool LinkLost { get; set; }
         public bool BodyOpen { get; set; }
         public bool ActionEvent { get; set; }
         public bool Alarm { get; set; }
@@ -418,7 +418,7 @@ namespace libObjects
             BatteryDead2 = bit.Get(5);
             Dusting = bit.Get(6);
             FaultRR = bit.Get(7);
-            IsConnected = bit.Get(8);
+            LinkLost = bit.Get(8);
             BodyOpen = bit.Get(9);
             ActionEvent = bit.Get(10);
             Attention = bit.Get(11);

@@ -61,9 +61,9 @@ namespace PelreNor.UserControls
 
             string infoLab = "Состояние: ";
 
-            // When IsConnected is true, the no-link branch runs and the armed/disarmed text is
+            // When LinkLost is true, the no-link branch runs and the armed/disarmed text is
             // skipped.
-            if (device.IsConnected)
+            if (device.LinkLost)
             {
                 color = System.Drawing.Color.Orange;
                 infoLab += "Нет связи, ";

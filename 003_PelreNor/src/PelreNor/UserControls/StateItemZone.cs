@@ -97,7 +97,7 @@ namespace PelreNor.UserControls
                     }
                 }
 
-                if (zone.IsConnected)
+                if (zone.LinkLost)
                 {
                     this.BackColor = Color.Red;
                     color = System.Drawing.Color.Orange;
