@@ -250,12 +250,8 @@ namespace libObjects
                         ruleDial rl = new ruleDial(pribor._arrPhonePCN[b[j]]._nummPhone, b[j], b[j + 1], b[j + 2]
                             , pribor._arrPhonePCN[b[j]]._kodPhone, 0, "", pribor._arrPhonePCN[b[j]]._nummPhone);
                                                                                              
-                        // The first rule byte is the phone's line index; its port is copied only
-                        // when that index is in range.
-                        if (b[j] < pribor._arrPhonePCN.Count)                          // Имя Линии
-                        {
-                            rl._Port = pribor._arrPhonePCN[b[j]]._port;
-                        }
+                        // The first rule byte is the phone's line index.
+                        rl._Port = pribor._arrPhonePCN[b[j]]._port;                          // Имя Линии
                         
                          pribor._arrRuleDial.Add(rl);                                
                     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using PelreNor.UserControls;
@@ -17,12 +18,9 @@ namespace PelreNor.FormIntegrated {
 
         public void DrawTable() {
             //сначала чистим всё
-            Control[] oldControls = new Control[this.Controls.Count];
-            this.Controls.CopyTo(oldControls, 0);
+            foreach (Control old in this.Controls.OfType<Control>().Where(c => c is HeaderTableZone || c is usZone).ToList())
+                old.Dispose();
             this.Controls.Clear();
-            foreach (Control c in oldControls) {
-                if (c is HeaderTableZone || c is usZone) c.Dispose();
-            }
 
             // рисуем заговок
             HeaderTableZone htz = new HeaderTableZone();
