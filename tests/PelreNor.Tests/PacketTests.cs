@@ -59,12 +59,12 @@ namespace PelreNor.Tests
             var faz = new UsbPacket(Frame(new byte[] { 0, 63, 0, 0xFF, 0xBB, 0x40, 0x1A }.Concat(payload).ToArray()));
             Assert.Equal(UsbPacket.EnTypePacket.Cmd_Get_Faz, faz.Cmd);
             Assert.Equal(0x1A40, faz.Address);
-            Assert.Equal(payload, faz.Data.Take(56));
+            Assert.Equal(payload, faz.Data);
 
             var table = new UsbPacket(Frame(0, 11, 0, 0xFF, 0xBD, 0x38, 0x00, 1, 2, 3, 4));
             Assert.Equal(UsbPacket.EnTypePacket.Cmd_Get_Prop, table.Cmd);
             Assert.Equal(56, table.Address);
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, table.Data.Take(4));
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, table.Data);
 
             var ext = new UsbPacket(Frame(0, 7, 0, 0xFF, 0x63, 0x37, 0x02));
             Assert.Equal(UsbPacket.EnTypePacket.Cmd_Get_Extend, ext.Cmd);

@@ -204,9 +204,9 @@ namespace UsbHidSYRETIA
         }
 
         /// <summary>
-        /// packet[1] minus 5 is taken as the payload length; the response's Address is a signed
-        /// 16-bit value from bytes 5-6, and the payload starts at byte 7 for identification and
-        /// settings, byte 5 for the journal.
+        /// packet[1] counts the header and the payload; the response's Address is a signed
+        /// 16-bit value from bytes 5-6, and the payload starts at byte 7 (packet[1] minus 7 bytes)
+        /// for identification and settings, byte 5 (packet[1] minus 5 bytes) for the journal.
         /// </summary>
         public void SetPacket(byte[] packet)
         {
@@ -218,7 +218,7 @@ namespace UsbHidSYRETIA
                 case EnTypePacket.ConfigResp:
                 case EnTypePacket.Cmd_Get_Faz:
                 case EnTypePacket.Cmd_Diag:
-                    Data = new byte[lData];
+                    Data = new byte[lData - 2];
                     Array.Copy(packet, 7, Data, 0, Data.Length);
                     var bd = new byte[2];
                     Array.Copy(packet, 5, bd, 0, bd.Length);
