@@ -23,8 +23,11 @@ namespace PelreNor.Tests
 
         static void Write(ProgramUnderTest app)
         {
+            var before = app.Ui(() => ProgramUnderTest.Find<Control>(app.Main, "usSettingsGeneral"));
             app.Click("btWrite");
             Assert.Equal("Конфигурация успешно загружена в прибор.", app.Answer(DialogResult.OK));
+            // the settings screen is made anew after a write
+            ProgramUnderTest.Until(() => app.Ui(() => ProgramUnderTest.Find<Control>(app.Main, "usSettingsGeneral") is Control s && s != before));
         }
 
         static Form OpenJournal(ProgramUnderTest app)
@@ -139,6 +142,23 @@ namespace PelreNor.Tests
                 WaitRows(app, f, 3);
                 Search(app, f, Behind.Date, Behind.Date);
                 WaitRows(app, f, 2, 1);
+                Close(app, f);
+            }
+            // records of three days, the last one met by the search for the range's end
+            using (var app = new ProgramUnderTest(panelClock: Behind))
+            {
+                Write(app);
+                var clock = typeof(StandInPanel.Panel).GetField("clockOffset", BindingFlags.NonPublic | BindingFlags.Static);
+                clock.SetValue(null, DateTime.Today.AddDays(-1).AddHours(12) - DateTime.Now);
+                Write(app);
+                clock.SetValue(null, TimeSpan.Zero);
+                Write(app);
+                Write(app);
+                Write(app);
+                var f = OpenJournal(app);
+                WaitRows(app, f, 6, 5, 4, 3, 2, 1);
+                Search(app, f, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-1));
+                WaitRows(app, f, 3);
                 Close(app, f);
             }
         }

@@ -653,7 +653,7 @@ namespace PelreNor.DialogForm
                 {
                     if (ji.getDateTime().Year == dtRightBorder.Year)
                     {
-                        lastNumberEvert = ji.Number;
+                        lastNumberEvert = leftBorderFindL;
                         // Any non-zero value makes InvokePacket append the replies to listItems
                         // instead of continuing the search.
                         CountEventBtClick = -1;
