@@ -68,6 +68,10 @@ namespace PelreNor.UserControls.Journal {
                     flagVisible = tFilter.Alarm;
                     break;
                 }
+                case JournalItem.EnTypeEvent.Fire: {
+                    flagVisible = tFilter.Fire;
+                    break;
+                }
                 case JournalItem.EnTypeEvent.Action: {
                     flagVisible = tFilter.Action;
                     break;
