@@ -197,7 +197,7 @@ namespace PelreNor.Tests
         }
 
         /// <summary>"Загрузить конфигурацию из файла": the file named in the open dialog, or Cancel.</summary>
-        private static void Load(ProgramUnderTest app, string path)
+        private static void Load(ProgramUnderTest app, string path, string message = "Конфигурация успешно загружена.")
         {
             app.Click("btReadFromFile");
             var dlg = app.WaitForm("DialogForm");
@@ -219,7 +219,7 @@ namespace PelreNor.Tests
             Assert.True(ProgramUnderTest.Until(() => app.Ui(() => name.Text == "")), "the open dialog did not go to the folder");
             app.Ui(() => name.Text = Path.GetFileName(path));
             app.Click(app.Ui(() => (Button)dlg.AcceptButton));
-            Assert.Equal("Конфигурация успешно загружена.", app.Answer(DialogResult.OK));
+            Assert.Equal(message, app.Answer(DialogResult.OK));
         }
 
         [Fact]
@@ -276,6 +276,9 @@ namespace PelreNor.Tests
                     Load(app, Path.Combine(dir, "b.vec"));
                     Assert.True(ProgramUnderTest.Until(() => Shown(app) == Expected(0x44)), Shown(app));
                     Assert.Equal("Owner0", StaticData.Pribor.Keys[0].Name);
+                    File.WriteAllBytes(Path.Combine(dir, "empty.vec"), new byte[0]); // a file that is no configuration
+                    Load(app, Path.Combine(dir, "empty.vec"), "Конфигурация не загружена. Попробуйте выбрать другой файл.");
+                    Assert.Equal(Expected(0x44), Shown(app));
                 }
             }
             finally { Directory.Delete(dir, true); }

@@ -1035,14 +1035,22 @@ namespace PelreNor
             openFileDialog1.Filter = "vec files (*.vec)|*.vec";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                byte[] all = File.ReadAllBytes(openFileDialog1.FileName);
-                int tableLength = (int)all[0];
-                Array.Copy(all, 1, StaticData.Pribor.NullTable, 0, tableLength);
-                Array.Copy(all, tableLength + 1, StaticData.Pribor.DataPriborSett, 0, all.Length - tableLength - 1);
-                StaticData.Pribor.ClearBlocks();
-                AddBlocks(StaticData.Pribor.NullTable);
-                UpdateInterfice();
-                MessageBox.Show("Конфигурация успешно загружена.", StaticData.NameProgramm);
+                try
+                {
+                    byte[] all = File.ReadAllBytes(openFileDialog1.FileName);
+                    int tableLength = (int)all[0];
+                    Array.Copy(all, 1, StaticData.Pribor.NullTable, 0, tableLength);
+                    Array.Copy(all, tableLength + 1, StaticData.Pribor.DataPriborSett, 0, all.Length - tableLength - 1);
+                    StaticData.Pribor.ClearBlocks();
+                    AddBlocks(StaticData.Pribor.NullTable);
+                    UpdateInterfice();
+                    MessageBox.Show("Конфигурация успешно загружена.", StaticData.NameProgramm);
+                }
+                catch (Exception e)
+                {
+                    WriteLog.ConsoleWriteLine(e.Message, true);
+                    MessageBox.Show("Конфигурация не загружена. Попробуйте выбрать другой файл.", StaticData.NameProgramm);
+                }
             }
         }
 
