@@ -1562,7 +1562,7 @@ namespace PelreNor
                     if (b[7] == 0x05)
                     {
                         int currentNumberZone = unusefulDevice.NumberZone() - 1;
-                        if (currentNumberZone != -1)
+                        if (currentNumberZone >= 0)
                         {
                             StaticData.Pribor.Zones[currentNumberZone].DelSir = 0;
                             StaticData.Pribor.Zones[currentNumberZone].DelSet = 0;
