@@ -50,7 +50,7 @@ namespace PelreNor.Tests
 
         static void Populate(Pribor p)
         {
-            p.Zones[0].NameZone = "Склад";
+            p.Zones[0].NameZone = "Склад «Б»";
             p.Zones[0].TypeLine = typeZonePribor.FireZone;
             p.Zones[0].NotmFire = 1;
             p.Zones[4].NameZone = "Hall 5";
@@ -103,7 +103,7 @@ namespace PelreNor.Tests
             dst.FillAllObjects();
 
             Assert.Equal(src.Zones.Select(ZoneText), dst.Zones.Select(ZoneText));
-            Assert.Equal("Склад", dst.Zones[0].NameZone);
+            Assert.Equal("Склад «Б»", dst.Zones[0].NameZone);
             Assert.Equal(src.Keys.Where(k => !k.IsDelete()).Select(KeyText), dst.Keys.Where(k => !k.IsDelete()).Select(KeyText));
             Assert.Equal(2, dst.Keys.Count(k => !k.IsDelete()));
 

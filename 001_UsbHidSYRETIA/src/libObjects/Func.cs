@@ -263,9 +263,9 @@ namespace libObjects
             int convert = 0;
             for (int i = 0; i < ascii.Length; i++)
             {
-                // Bytes B1-FF shift up by 0x350 into Cyrillic (the 0x101 bound is never reached by
-                // a byte); this mirrors the −0x350 step in ToAsciiArray.
-                if (ascii[i] >= 0xB1 && ascii[i]<=0x101)
+                // Bytes C0-FF shift up by 0x350 into А..я; this mirrors the −0x350 step in
+                // ToAsciiArray. Lower bytes are symbols such as » or ± and stay as they are.
+                if (ascii[i] >= 0xC0 && ascii[i]<=0xFF)
                     convert = ascii[i] + 0x350;
                 else 
                 convert = ascii[i];
@@ -284,7 +284,7 @@ namespace libObjects
                 // Stops at the first 0 or 255 byte, treating it as the end of the text.
                 if (ascii[i] == 0 || ascii[i] == 255)
                     break;
-                if (ascii[i] >= 0xB1 && ascii[i] <= 0x101)
+                if (ascii[i] >= 0xC0 && ascii[i] <= 0xFF)
                     convert = ascii[i] + 0x350;
                 else
                     convert = ascii[i];
@@ -313,7 +313,7 @@ namespace libObjects
                 // Each char is read on its own, so a surrogate pair gives two bytes.
                 int codA = str[i];
 
-                if (codA >= 0x0401 && codA <= 0x451)
+                if (codA >= 0x0410 && codA <= 0x44F)
                     ascii[i] = (byte)(codA - 0x350);
                 else
                     ascii[i] = (byte)codA;              
