@@ -57,19 +57,20 @@ namespace PelreNor.UserControls.TableRulesModem
         }
 
         /// <summary>
-        /// Items are listed in enum order, so the combo index equals the enum position.
-        /// GetInterficeToCBSelect and the SelectedIndex match below rely on that.
+        /// The mask holds the enabled channels (SIM1, SIM2, Ethernet, Wi-Fi); only their interfaces
+        /// are listed, in enum order, so the combo index equals the position in that filtered list.
+        /// GetInterficeToCBSelect reads the type back from the item.
         /// </summary>
         private void fillInterfice()
         {
             var allNames = Enum.GetNames(typeof(Link.LinkType));
-            if (maskInterfice[0]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim1.ToString() && x != Link.LinkType.GPRSSim1.ToString() && x != Link.LinkType.SMSSim1.ToString()).ToArray();
-            if (maskInterfice[1]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim2.ToString() && x != Link.LinkType.GPRSSim2.ToString() && x != Link.LinkType.SMSSim2.ToString()).ToArray();
-            if (maskInterfice[2]) allNames = allNames.Where(x => x != Link.LinkType.Ethernet.ToString()).ToArray();
-            if (maskInterfice[3]) allNames = allNames.Where(x => x != Link.LinkType.WiFi.ToString()).ToArray();
+            if (!maskInterfice[0]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim1.ToString() && x != Link.LinkType.GPRSSim1.ToString() && x != Link.LinkType.SMSSim1.ToString()).ToArray();
+            if (!maskInterfice[1]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim2.ToString() && x != Link.LinkType.GPRSSim2.ToString() && x != Link.LinkType.SMSSim2.ToString()).ToArray();
+            if (!maskInterfice[2]) allNames = allNames.Where(x => x != Link.LinkType.Ethernet.ToString()).ToArray();
+            if (!maskInterfice[3]) allNames = allNames.Where(x => x != Link.LinkType.WiFi.ToString()).ToArray();
 
             var values = Enum.GetValues(typeof(Link.LinkType));
-            var allInterfice = values.OfType<Link.LinkType>().ToList();
+            var allInterfice = values.OfType<Link.LinkType>().Where(x => allNames.Contains(x.ToString())).ToList();
             for (var i = 0; i < allInterfice.Count; i++)
             {
                 cbInterfice.Items.Add(new ExtensionClassis.NV(allInterfice[i].GetDescription(), (int)allInterfice[i]));
@@ -78,17 +79,18 @@ namespace PelreNor.UserControls.TableRulesModem
                 if ((link != null) && (allInterfice[i] == link.Interfice)) cbInterfice.SelectedIndex = i;
             }
 
-            // For an empty row this still selects a value, so the combo never sits at -1. The
-            // change handler returns early because link is null.
-            if (link == null)
+            // For an empty row this still selects a value when the mask leaves any, so the combo
+            // sits at -1 only when no channel is enabled. The change handler returns early because
+            // link is null. A link whose interface is masked out is left with no selection.
+            if ((link == null) && (cbInterfice.Items.Count > 0))
                 cbInterfice.SelectedIndex = 0;
         }
 
         private void fillText()
         {
-            if (link == null) return;
-            // Works only when the combo has a selection. With SelectedIndex -1 the Items indexer
-            // throws.
+            // With no selection (the link's interface is masked out) nothing is filled, and
+            // isValidControl reports the row invalid.
+            if ((link == null) || (cbInterfice.SelectedIndex == -1)) return;
             switch (GetInterficeToCBSelect())
             {
                 case Link.LinkType.CSDSim1:
