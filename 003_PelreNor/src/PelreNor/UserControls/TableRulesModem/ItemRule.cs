@@ -63,6 +63,7 @@ namespace PelreNor.UserControls.TableRulesModem
         /// </summary>
         private void fillInterfice()
         {
+            cbInterfice.Items.Clear();
             var allNames = Enum.GetNames(typeof(Link.LinkType));
             if (!maskInterfice[0]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim1.ToString() && x != Link.LinkType.GPRSSim1.ToString() && x != Link.LinkType.SMSSim1.ToString()).ToArray();
             if (!maskInterfice[1]) allNames = allNames.Where(x => x != Link.LinkType.CSDSim2.ToString() && x != Link.LinkType.GPRSSim2.ToString() && x != Link.LinkType.SMSSim2.ToString()).ToArray();
@@ -122,6 +123,7 @@ namespace PelreNor.UserControls.TableRulesModem
         /// </summary>
         private void fillInterval()
         {
+            cbInterval.Items.Clear();
             for (var i = 5; i < 255; i++)
             {
                 cbInterval.Items.Add(new ExtensionClassis.NV(i + " сек.", i));
