@@ -74,6 +74,7 @@ namespace PelreNor.UserControls.TableRulesModem
             this.tbAddress.Name = "tbAddress";
             this.tbAddress.Size = new System.Drawing.Size(226, 20);
             this.tbAddress.TabIndex = 3;
+            this.tbAddress.TextChanged += new System.EventHandler(this.tbAddress_TextChanged);
             // 
             // panelText
             // 

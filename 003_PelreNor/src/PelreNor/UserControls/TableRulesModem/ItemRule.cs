@@ -222,10 +222,18 @@ namespace PelreNor.UserControls.TableRulesModem
             isValidControl();
         }
 
-        private void tbPort_TextChanged(object sender, EventArgs e)
+        private void tbAddress_TextChanged(object sender, EventArgs e)
         {
             if (link == null) return;
             link.Pcn.Address = tbAddress.Text;
+            isValidControl();
+        }
+
+        private void tbPort_TextChanged(object sender, EventArgs e)
+        {
+            if (link == null) return;
+            int port;
+            if (int.TryParse(tbPort.Text.Trim(), out port)) link.Pcn.Port = port;
             isValidControl();
         }
 
