@@ -102,8 +102,7 @@ namespace PelreNor.UserControls.TableRulesModem
                     // and the other's Visible flag is not cleared here.
                     panelText.Visible = true;
                     panelText.BringToFront();
-                    tbipAddress.Text = link.Pcn.Address;
-                    tbPort.Text = link.Pcn.Port.ToString();
+                    tbAddress.Text = link.Pcn.Address;
                     break;
                 case Link.LinkType.WiFi:
                 case Link.LinkType.GPRSSim1:
@@ -111,7 +110,8 @@ namespace PelreNor.UserControls.TableRulesModem
                 case Link.LinkType.GPRSSim2:
                     panelIp.Visible = true;
                     panelIp.BringToFront();
-                    tbAddress.Text = link.Pcn.Address;
+                    tbipAddress.Text = link.Pcn.Address;
+                    tbPort.Text = link.Pcn.Port.ToString();
                     break;
             }
         }
