@@ -98,8 +98,9 @@ namespace PelreNor.UserControls.TableRulesModem
                 case Link.LinkType.SMSSim1:
                 case Link.LinkType.CSDSim2:
                 case Link.LinkType.SMSSim2:
-                    // Both panels share one location. BringToFront decides which one is on top,
-                    // and the other's Visible flag is not cleared here.
+                    // Both panels share one location. The other one is hidden, so isValidControl
+                    // checks only the fields of the panel shown.
+                    panelIp.Visible = false;
                     panelText.Visible = true;
                     panelText.BringToFront();
                     tbAddress.Text = link.Pcn.Address;
@@ -108,6 +109,7 @@ namespace PelreNor.UserControls.TableRulesModem
                 case Link.LinkType.GPRSSim1:
                 case Link.LinkType.Ethernet:
                 case Link.LinkType.GPRSSim2:
+                    panelText.Visible = false;
                     panelIp.Visible = true;
                     panelIp.BringToFront();
                     tbipAddress.Text = link.Pcn.Address;
