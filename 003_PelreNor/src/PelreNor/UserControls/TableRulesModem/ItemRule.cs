@@ -161,10 +161,11 @@ namespace PelreNor.UserControls.TableRulesModem
 
         /// <summary>
         /// Turns an empty row into an editing row holding a new Link with default values. The
-        /// combos keep whatever they already show.
+        /// combos keep whatever they already show. A row that already holds a link keeps it.
         /// </summary>
         public void LiveLike()
         {
+            if (link != null) return;
             link = new Link();
             DefaultValues();
             SetPanelSettOrEmpty();
