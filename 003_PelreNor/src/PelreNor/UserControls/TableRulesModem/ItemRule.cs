@@ -161,7 +161,8 @@ namespace PelreNor.UserControls.TableRulesModem
 
         /// <summary>
         /// Turns an empty row into an editing row holding a new Link with default values. The
-        /// combos keep whatever they already show. A row that already holds a link keeps it.
+        /// interface combo is refilled to show the link's interface; the interval combo keeps
+        /// what it shows. A row that already holds a link keeps it.
         /// </summary>
         public void LiveLike()
         {
@@ -169,6 +170,7 @@ namespace PelreNor.UserControls.TableRulesModem
             link = new Link();
             DefaultValues();
             SetPanelSettOrEmpty();
+            fillInterfice();
         }
 
         /// <summary>
@@ -257,6 +259,7 @@ namespace PelreNor.UserControls.TableRulesModem
             link = new Link();
             DefaultValues();
             SetPanelSettOrEmpty();
+            fillInterfice();
             if (ApplyLink != null) ApplyLink(this, new EventArgs());
         }
 
