@@ -219,6 +219,13 @@ namespace IxtarioControls.Tests
         }
 
         [Fact]
+        public void RussianTextWithSymbolsSurvivesTheOneByteCoding()
+        {
+            string text = "Зона «Склад» ±5°";
+            Assert.Equal(text, Ixtario.GL.AsciiArrayToString(Ixtario.GL.ToAsciiArray(text)));
+        }
+
+        [Fact]
         public void UnitRefreshedFromDataRow()
         {
             using (MapsUC map = new MapsUC())

@@ -149,9 +149,9 @@ namespace Ixtario
 
                 // Each UTF-16 char is read on its own, so a surrogate pair gives two bytes.
                 int bb = str[i];
-                // Cyrillic code points minus 0x350 land in 0xB1..0x101; 0x0410 (А) becomes 0xC0.
-                // Values above 0xFF wrap in the byte cast.
-                if (bb >= 0x0401 && bb <= 0x0451)
+                // Russian letters А..я (0x0410..0x044F) minus 0x350 land in 0xC0..0xFF; 0x0410 (А)
+                // becomes 0xC0. Lower bytes stay free for Latin-1 symbols such as » or ±.
+                if (bb >= 0x0410 && bb <= 0x044F)
                 {
                     // подставляем ASCII код
                     bytes[i] = (byte)(bb - 0x0350);
@@ -189,9 +189,8 @@ namespace Ixtario
             {
 
                 int bb;
-                // Reverses the offset in ToAsciiArray; a byte can never exceed 0xFF, so the upper
-                // bound of 0x101 is never reached.
-                if (ascii[i] >= 0xB1 && ascii[i] <= 0x101)
+                // Reverses the offset in ToAsciiArray: only 0xC0..0xFF are Russian letters.
+                if (ascii[i] >= 0xC0 && ascii[i] <= 0xFF)
                     bb = ascii[i] + 0x0350;
                 else
                     bb = ascii[i];
