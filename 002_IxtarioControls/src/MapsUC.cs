@@ -1671,9 +1671,10 @@ namespace Ixtario.Controls
             GuardUnit mGU = (GuardUnit)source;
             if(mGU == null)
                 return;
-            // A unit that gains coordinates is added to the drawn set. It starts blinking only
-            // while it is NewAlarm or Processing and in a state that FiltrBlink selects.
-            if(!drawGU.Contains(mGU))
+            // A unit that gains coordinates is added to the drawn set; one whose coordinates are
+            // cleared is not. It starts blinking only while it is NewAlarm or Processing and in a
+            // state that FiltrBlink selects.
+            if(!mGU.GeographCoordinat.IsEmpty && !drawGU.Contains(mGU))
                 drawGU.Add(mGU);
 
             if(mGU.StExpression != enumStatusExpression.Normal && (filtrBlink & enumFiltrGU.Alarm) > 0

@@ -158,6 +158,33 @@ namespace IxtarioControls.Tests
             }
         }
 
+        // Gives the map the keys and mouse presses of a user.
+        private class UserMap : MapsUC
+        {
+            public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+            public void Down(int x, int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
+        }
+
+        [Fact]
+        public void EditModeDeleteLeavesNothingToPickUp()
+        {
+            using (UserMap map = OnMap(new UserMap()))
+            {
+                map.PathCache = Path.Combine(dir, "map");
+                map.MapType = TypeMap.GoogleMap;
+                map.SetCentr(Moscow, 15);
+                GuardUnit gu = Unit(1, Moscow);
+                map.ListGU.Add(gu);
+                map.EditMode = true;
+                Paint(map).Dispose();
+                map.SelectedGU = gu;
+                map.Key(Keys.Delete);
+                Assert.True(gu.GeographCoordinat.IsEmpty);
+                map.Down(300, 200);
+                Assert.Null(map.SelectedGU);
+            }
+        }
+
         [Fact]
         public void UnitListFollowsItsFilterWhenAUnitGoesIntoAlarm()
         {
