@@ -1445,7 +1445,9 @@ namespace Ixtario.Controls
                     // Adding the window offset turns the client point into a map pixel position,
                     // which is then converted to geographic coordinates at the current zoom.
                     selectedGU.GeographCoordinat = GeographicCoordinats(new Point(topLeftCorner.X + e.X, topLeftCorner.Y + e.Y), Zoom);
-                    drawGU.Add(selectedGU);
+                    // The coordinate change has usually added the unit already.
+                    if(!drawGU.Contains(selectedGU))
+                        drawGU.Add(selectedGU);
                 }
                 editModeGU = enumEditModeGU.None;
                 this.Cursor = Cursors.Default;

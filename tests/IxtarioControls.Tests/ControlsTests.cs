@@ -163,23 +163,38 @@ namespace IxtarioControls.Tests
         {
             public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
             public void Down(int x, int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
+            public void Up(int x, int y) { OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
+        }
+
+        private class DragList : ListView
+        {
+            public void Drag(ListViewItem item) { OnItemDrag(new ItemDragEventArgs(MouseButtons.Left, item)); }
         }
 
         [Fact]
         public void EditModeDeleteLeavesNothingToPickUp()
         {
             using (UserMap map = OnMap(new UserMap()))
+            using (DragList list = new DragList())
             {
                 map.PathCache = Path.Combine(dir, "map");
                 map.MapType = TypeMap.GoogleMap;
                 map.SetCentr(Moscow, 15);
                 GuardUnit gu = Unit(1, Moscow);
                 map.ListGU.Add(gu);
+                map.ListViewGU = list;
                 map.EditMode = true;
                 Paint(map).Dispose();
                 map.SelectedGU = gu;
                 map.Key(Keys.Delete);
                 Assert.True(gu.GeographCoordinat.IsEmpty);
+                map.Down(300, 200);
+                Assert.Null(map.SelectedGU);
+                // Dropped back from the list, it is drawn once, so Delete again leaves no copy.
+                list.Drag(gu.LVItem);
+                map.Up(300, 200);
+                Paint(map).Dispose();
+                map.Key(Keys.Delete);
                 map.Down(300, 200);
                 Assert.Null(map.SelectedGU);
             }
