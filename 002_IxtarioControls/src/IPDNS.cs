@@ -575,9 +575,9 @@ namespace Ixtario.Controls
                         {
                             i = maskedTextBox1.SelectionStart;
                             // Any other invalid edit is undone by restoring the text from before
-                            // the key, moving the caret back by one.
+                            // the key, moving the caret back by one (not before the start).
                             maskedTextBox1.Text = StringBuffer;
-                            maskedTextBox1.SelectionStart = i - 1;
+                            maskedTextBox1.SelectionStart = (i > 0) ? i - 1 : 0;
                         }
                     }
                 }
@@ -599,8 +599,8 @@ namespace Ixtario.Controls
                     int i = maskedTextBox1.SelectionStart;
                     maskedTextBox1.Text = Regex.Replace(maskedTextBox1.Text, @"[^-0-9a-zA-Z.а-яА-Я]", "");
                     // Disallowed characters are removed and the caret moved back over the removed
-                    // key.
-                    maskedTextBox1.SelectionStart = i - 1;
+                    // key (not before the start).
+                    maskedTextBox1.SelectionStart = (i > 0) ? i - 1 : 0;
                 }
                 if (maskedTextBox1.Text != "") maskedTextBox1.ForeColor = SystemColors.WindowText;
                 else maskedTextBox1.ForeColor = Color.Red;

@@ -243,6 +243,13 @@ namespace IxtarioControls.Tests
                 // Unicast only: a first octet above 223 is refused.
                 box.Text = "230.1.1.10";
                 Assert.False(box.Valid);
+                // Home on it leaves the caret at the start and the address as shown.
+                MaskedTextBox field = box.Controls.OfType<MaskedTextBox>().Single();
+                Action<string, EventArgs> raise = (on, a) => typeof(Control).GetMethod(on,
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { a });
+                raise("OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Home));
+                raise("OnKeyUp", new KeyEventArgs(Keys.Home));
+                Assert.Equal("230.1.1.10", box.Text);
                 // Each leaves the field empty, which is no address.
                 foreach (string bad in new[] { "", "abc", "300.1.1.1" })
                 {
