@@ -321,6 +321,30 @@ namespace PelreNor.Tests
             }
         }
 
+        // In the extra settings dialog only Ethernet is left switched on.
+        static void OnlyEthernet(ProgramUnderTest app, Form d)
+        {
+            app.Ui(() =>
+            {
+                foreach (var ch in new[] { "chbSim1", "chbSim2", "chbWiFi" }) ((CheckBox)ProgramUnderTest.Find<Control>(d, ch)).Checked = false;
+                ((CheckBox)ProgramUnderTest.Find<Control>(d, "chbEthernet")).Checked = true;
+            });
+        }
+
+        [Fact]
+        public void DialRowChannelTypesAreOnlyThoseSwitchedOn()
+        {
+            using (var app = new ProgramUnderTest())
+                ExtraSettings(app, (d, lv) =>
+                {
+                    OnlyEthernet(app, d);
+                    app.Click(app.Ui(() => ProgramUnderTest.Find<Button>(d, "btAddLink")));
+                    ClickCell(app, lv, app.Ui(() => lv.Items.Count) - 1, 1);
+                    var cb = Editor<ComboBox>(d, "cbRule");
+                    Assert.Equal(new[] { "Ethernet" }, app.Ui(() => cb.Items.Cast<object>().Select(cb.GetItemText).ToArray()));
+                });
+        }
+
         [Fact]
         public void HelpInDeviceAndKeyEditModesShowsTheirTexts()
         {

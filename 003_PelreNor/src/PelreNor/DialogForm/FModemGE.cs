@@ -1054,7 +1054,7 @@ namespace PelreNor.DialogForm
                                         
 
                                         isMouseClicked = false;
-                                        foreach (Link.LinkType item2 in Enum.GetValues(interfaceType))
+                                        foreach (Link.LinkType item2 in Interfice.Select(x => Enum.Parse(interfaceType, x)))
                                         {
                                           
                                             cbRule.Items.Add(new NV(item2.GetDescription(),(int)item2, 0));
