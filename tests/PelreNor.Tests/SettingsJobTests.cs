@@ -346,6 +346,24 @@ namespace PelreNor.Tests
         }
 
         [Fact]
+        public void LettersInThePortAreRefusedWithAMessage()
+        {
+            using (var app = new ProgramUnderTest())
+                ExtraSettings(app, (d, lv) =>
+                {
+                    OnlyEthernet(app, d);
+                    app.Ui(() =>
+                    {
+                        ProgramUnderTest.Find<Control>(d, "txtTestIntervalEthernet").Text = "20";
+                        ProgramUnderTest.Find<Control>(d, "txtPortEthernet").Text = "abc";
+                    });
+                    app.Click(app.Ui(() => ProgramUnderTest.Find<Button>(d, "btApply")));
+                    Assert.Contains("'Локальный порт'", app.Answer(DialogResult.OK, 10000));
+                    Assert.False(app.Ui(() => d.IsDisposed));
+                });
+        }
+
+        [Fact]
         public void HelpInDeviceAndKeyEditModesShowsTheirTexts()
         {
             using (var app = new ProgramUnderTest())

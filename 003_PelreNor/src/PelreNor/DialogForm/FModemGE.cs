@@ -352,10 +352,9 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    // A value above 255 is rejected here because ApplyCommunicationSettings
-                    // converts it with Convert.ToByte. Text that is not an integer makes
-                    // Convert.ToInt64 throw FormatException.
-                    if (Convert.ToInt64(txtTestSIM1.Text.Trim()) > 255)
+                    // Text that is not a whole number from 0 to 255 is rejected here because
+                    // ApplyCommunicationSettings converts it with Convert.ToByte.
+                    if (!byte.TryParse(txtTestSIM1.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Период теста канала' не должно быть больше 255! Укажите корректное значение параметра 'Период теста канала' для SIM1!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -420,7 +419,7 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    if (Convert.ToInt64(txtTestSIM2.Text.Trim()) > 255)
+                    if (!byte.TryParse(txtTestSIM2.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Период теста канала' не должно быть больше 255! Укажите корректное значение параметра 'Период теста канала' для SIM2!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -477,7 +476,7 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    if (Convert.ToInt64(txtTestIntervalEthernet.Text.Trim()) > 255)
+                    if (!byte.TryParse(txtTestIntervalEthernet.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Период теста канала' не должно быть больше 255! Укажите корректное значение параметра 'Период теста канала' для Ethernet!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -495,9 +494,9 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    // The limit of 65535 keeps the later Convert.ToUInt16 in range. MaxLength 5
-                    // limits the text to five digits.
-                    if (Convert.ToInt64(txtPortEthernet.Text.Trim()) > 65535)
+                    // Text that is not a whole number from 0 to 65535 is rejected, which keeps the
+                    // later Convert.ToUInt16 in range.
+                    if (!ushort.TryParse(txtPortEthernet.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Локальный порт' не должно быть больше 65535! Укажите корректное значение параметра 'Локальный порт' для Ethernet!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -546,7 +545,7 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    if (Convert.ToInt64(txtTestIntervalWiFi.Text.Trim()) > 255)
+                    if (!byte.TryParse(txtTestIntervalWiFi.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Период теста канала' не должно быть больше 255! Укажите корректное значение параметра 'Период теста канала' для Wi-Fi!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -564,7 +563,7 @@ namespace PelreNor.DialogForm
                 }
                 else
                 {
-                    if (Convert.ToInt64(txtPortWiFi.Text.Trim()) > 65535)
+                    if (!ushort.TryParse(txtPortWiFi.Text.Trim(), out _))
                     {
                         if (finalchecking)
                             MessageBox.Show("Значение параметра 'Локальный порт' не должно быть больше 65535! Укажите корректное значение параметра 'Локальный порт' для Wi-Fi!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
